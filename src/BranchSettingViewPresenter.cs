@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Quanerel.MSG.Common.Views;
 using Quanerel.MSG.Business;
 using Quanerel.MSG.Assistant.UI;
-using Microsoft.Practices.CompositeUI.Collections;
 using Quanerel.MSG.Assistant.UI.Controls;
 
 namespace Quanerel.MSG.Assistant

@@ -1,12 +1,9 @@
 using System.Windows.Forms;
-using Quanerel.MSG.Common.Service;
-using Quanerel.MSG.Common.Controls;
 using Quanerel.MSG.Common.Views;
 using Quanerel.MSG.Models;
 using Quanerel.MSG.Assistant.UI.SYS;
 using Quanerel.MSG.Assistant.UI.SYS.Interfaces;
 using Quanerel.MSG.Assistant.Constants;
-using Quanerel.MSG.Common.Helper;
 using Quanerel.MSG.Business;
 using Microsoft.Practices.CompositeUI;
 namespace Quanerel.MSG.Assistant

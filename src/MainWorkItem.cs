@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Quanerel.MSG.Common.Service;
 using Quanerel.MSG.Assistant.UI.SYS;
 using Quanerel.MSG.Assistant.UI.Crating;
 using Quanerel.MSG.Assistant.UI.Mall;

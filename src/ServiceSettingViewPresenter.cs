@@ -6,7 +6,6 @@ using Quanerel.MSG.Common.Utils;
 using Quanerel.MSG.Common.Views;
 using Quanerel.MSG.Models;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.Utility;
 using System.Windows.Forms;
 
 

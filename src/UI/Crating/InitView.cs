@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Quanerel.MSG.Common.Views;
-using Quanerel.MSG.Common.Controls;
 using Quanerel.MSG.Assistant.UI.Crating.Presenters;
 using Microsoft.Practices.ObjectBuilder;
 using Quanerel.MSG.Assistant.UI.Crating.Interfaces;
 using Quanerel.MSG.Assistant.UI.Controls;
-using Quanerel.MSG.Assistant.UI.Common;
 
 namespace Quanerel.MSG.Assistant.UI.Crating
 {

@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.UIElements;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Quanerel.MSG.Common.Views;
-using Quanerel.MSG.Common.Entity;
 using Quanerel.MSG.Business;
 using Quanerel.MSG.Assistant.Services;
-using Microsoft.Practices.CompositeUI.EventBroker;
 using Quanerel.MSG.Assistant.UI.SYS;
+using InitView = Quanerel.MSG.Assistant.UI.Crating.InitView;
 using Quanerel.MSG.Assistant.UI.Controls;
 using Quanerel.MSG.Common.Data;
 using Quanerel.MSG.Implements;

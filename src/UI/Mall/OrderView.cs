@@ -12,7 +12,6 @@ using Quanerel.MSG.Assistant.UI.Controls;
 using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 using Quanerel.MSG.Business.Pay;
 using Quanerel.O2O.Entity;
-using Quanerel.O2O.Core.Extensions;
 
 namespace Quanerel.MSG.Assistant.UI.Mall
 {

@@ -1,9 +1,7 @@
 using Quanerel.MSG.Assistant.UI.Mall.Interfaces;
 using Quanerel.MSG.Common.Views;
-using Quanerel.MSG.Common.Service;
 using Quanerel.MSG.Business;
 using Quanerel.MSG.Business.ILogic;
-using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI;
 using System.ServiceModel;
 using Microsoft.Practices.CompositeUI.WinForms;

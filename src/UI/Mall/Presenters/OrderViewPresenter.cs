@@ -11,8 +11,6 @@ using Microsoft.Practices.CompositeUI;
 using Quanerel.MSG.Models;
 using Quanerel.O2O.Entity;
 using Quanerel.O2O.Core;
-using Quanerel.MSG.Business.Scale;
-using Quanerel.MSG.Assistant.UI.Common;
 using Quanerel.MSG.Assistant.UI.Controls;
 
 namespace Quanerel.MSG.Assistant.UI.Mall.Presenters

@@ -1,8 +1,6 @@
 using System;
-using Microsoft.Practices.CompositeUI.Common;
 using Quanerel.MSG.Common.Views;
 using Quanerel.MSG.Assistant.UI.Mall.Interfaces;
-using Quanerel.MSG.Common.Entity;
 using Quanerel.MSG.Assistant.UI.Controls;
 using Quanerel.MSG.Assistant.UI.Mall;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using Quanerel.MSG.Common.Utils;
 using Quanerel.MSG.Common.Views;
 using Quanerel.MSG.Models;
 using Microsoft.Practices.CompositeUI;
-using Microsoft.Practices.CompositeUI.Utility;
 using  Quanerel.MSG.Business;
 using System.IO;
 using System.Linq;

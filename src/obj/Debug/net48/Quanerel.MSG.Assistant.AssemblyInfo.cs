@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("Quanerel.MSG.Assistant")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+4315962e9eebb12ad871f2b0721693fbf24751e4")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+df6502a0d72503fe17d80552d5ea37cfdbf9e8fd")]
 [assembly: System.Reflection.AssemblyProductAttribute("Quanerel.MSG.Assistant")]
 [assembly: System.Reflection.AssemblyTitleAttribute("Quanerel.MSG.Assistant")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

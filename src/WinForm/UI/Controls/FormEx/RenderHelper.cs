@@ -1,4 +1,6 @@
 using System.Drawing;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
 using System.Drawing.Drawing2D;
 
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.FormEx

@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx
 {
     using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
+    using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 
     public static class RegionHelper
     {

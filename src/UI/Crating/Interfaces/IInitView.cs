@@ -1,0 +1,6 @@
+namespace Quanerel.MSG.Assistant.UI.Crating.Interfaces
+{
+    public interface IInitView
+    {
+    }
+}

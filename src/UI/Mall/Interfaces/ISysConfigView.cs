@@ -1,0 +1,6 @@
+namespace Quanerel.MSG.Assistant.UI.Mall.Interfaces
+{
+    public interface ISysConfigView
+    {
+    }
+}

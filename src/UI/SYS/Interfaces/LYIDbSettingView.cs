@@ -1,0 +1,6 @@
+namespace Quanerel.MSG.Assistant.UI.SYS.Interfaces
+{
+    public interface LYIDbSettingView
+    {
+    }
+}
