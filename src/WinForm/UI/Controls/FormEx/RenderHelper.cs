@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
 
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.FormEx
 {

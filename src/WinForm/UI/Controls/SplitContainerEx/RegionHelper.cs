@@ -2,6 +2,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx
 {
