@@ -2,6 +2,8 @@ using System.Drawing;
 using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
 using System.Drawing.Drawing2D;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
+using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
 
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.FormEx
 {
