@@ -8,6 +8,7 @@ command -v mono >/dev/null || need="$need mono-complete"
 command -v xvfb-run >/dev/null || need="$need xvfb xauth"
 command -v xauth >/dev/null || need="$need xauth"
 command -v pg_ctlcluster >/dev/null || need="$need postgresql"
+[ -d /usr/share/fonts/truetype/wqy ] || need="$need fonts-wqy-zenhei"
 if [ -n "$need" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null

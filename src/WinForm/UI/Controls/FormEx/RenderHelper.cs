@@ -2,8 +2,6 @@ using System.Drawing;
 using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
 using System.Drawing.Drawing2D;
-using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
-using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
 
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.FormEx
 {

@@ -7,7 +7,6 @@ using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx
 {
     using Quanerel.MSG.Assistant.WinForm.UI.Controls.SplitContainerEx.GradientEx;
-    using Quanerel.MSG.Assistant.WinForm.UI.Controls.ButtonEx;
 
     public static class RegionHelper
     {
