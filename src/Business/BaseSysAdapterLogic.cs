@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using Npgsql;
 using Quanerel.MSG.Common;
 using Quanerel.MSG.Models;
 
@@ -19,6 +20,15 @@ namespace Quanerel.MSG.Business
         /// </summary>
         public const string ConfigFile = "SysCfg.config";
 
+        /// <summary>
+        /// 某软件类型的网点(列No、Name、BranchType、ProductionType、CustId)
+        /// </summary>
+        private const string BranchSelect = "SELECT branch_no AS \"No\", branch_name AS \"Name\", branch_type AS \"BranchType\", "
+            + "production_type AS \"ProductionType\", cust_id AS \"CustId\" FROM or_base_branch WHERE production_type = @type ORDER BY ";
+
+        /// <summary>
+        /// 门店数据所用的连接：SysCfg.config中的，或最后一次测试成功的
+        /// </summary>
         private DbConfig dbConfig;
 
         public void InitLocalConfig(ConfigInfo configInfo)
@@ -65,49 +75,170 @@ namespace Quanerel.MSG.Business
             return configInfo;
         }
 
+        /// <summary>
+        /// 门店数据库的连接串(连接超时短，服务器停止时很快失败)
+        /// </summary>
+        public static string GetConnectionString(DbConfig dbConfig)
+        {
+            var builder = new NpgsqlConnectionStringBuilder
+            {
+                Host = dbConfig.Server,
+                Username = dbConfig.UserId,
+                Password = dbConfig.Password,
+                Database = dbConfig.DataBase,
+                Timeout = 3,
+                Pooling = false
+            };
+            if (!string.IsNullOrEmpty(dbConfig.Port)) builder.Port = int.Parse(dbConfig.Port);
+            return builder.ConnectionString;
+        }
+
+        /// <summary>
+        /// 连接成功时记下该配置，以后的门店数据都从这里读
+        /// </summary>
         public bool TestDbConnection(DbConfig dbConfig)
         {
-            throw new NotImplementedException("issue 3");
+            try
+            {
+                using (var conn = new NpgsqlConnection(GetConnectionString(dbConfig)))
+                {
+                    conn.Open();
+                }
+                this.dbConfig = dbConfig;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                return false;
+            }
         }
 
+        /// <summary>
+        /// 服务器上的数据库(不含模板库)；未选数据库时连接postgres库
+        /// </summary>
         public ArrayList GetAllDataBase(DbConfig dbConfig)
         {
-            throw new NotImplementedException("issue 3");
+            var config = new DbConfig
+            {
+                Server = dbConfig.Server,
+                Port = dbConfig.Port,
+                UserId = dbConfig.UserId,
+                Password = dbConfig.Password,
+                DataBase = string.IsNullOrEmpty(dbConfig.DataBase) ? "postgres" : dbConfig.DataBase
+            };
+            var list = new ArrayList();
+            using (var conn = new NpgsqlConnection(GetConnectionString(config)))
+            using (var cmd = new NpgsqlCommand("SELECT datname FROM pg_database WHERE NOT datistemplate ORDER BY datname", conn))
+            {
+                conn.Open();
+                using (var reader = cmd.ExecuteReader())
+                {
+                    while (reader.Read()) list.Add(reader.GetString(0));
+                }
+            }
+            return list;
         }
 
+        /// <summary>
+        /// 该软件类型的网点：BRANCH_TYPE最大者，同类型中编号最小者(即SelectBranchNo)
+        /// </summary>
         public Branch GetLocalBranchInfo(string productId)
         {
-            throw new NotImplementedException("issue 3");
+            DataTable table = Query(BranchSelect + "branch_type DESC, branch_no LIMIT 1",
+                new NpgsqlParameter("type", (object)productId ?? DBNull.Value));
+            if (table.Rows.Count == 0) return null;
+            DataRow row = table.Rows[0];
+            return new Branch
+            {
+                No = (string)row["No"],
+                Name = (string)row["Name"],
+                BranchType = (string)row["BranchType"],
+                ProductionType = (string)row["ProductionType"],
+                CustId = (int)row["CustId"]
+            };
         }
 
+        /// <summary>
+        /// 由网点的CustId读OR_BASE_CUSTOMER
+        /// </summary>
         public Customer GetLocalCustomerInfo(Branch branch)
         {
-            throw new NotImplementedException("issue 3");
+            DataTable table = Query("SELECT cust_id, cust_name, organ_no, organ_name, production_type FROM or_base_customer WHERE cust_id = @id",
+                new NpgsqlParameter("id", branch.CustId));
+            if (table.Rows.Count == 0) return null;
+            DataRow row = table.Rows[0];
+            return new Customer
+            {
+                CustId = (int)row["cust_id"],
+                CustName = (string)row["cust_name"],
+                organNo = (string)row["organ_no"],
+                organName = (string)row["organ_name"],
+                ProductionType = (string)row["production_type"]
+            };
         }
 
+        /// <summary>
+        /// 该软件类型最大的BRANCH_TYPE(没有网点时为null)
+        /// </summary>
         public string SelectBranchType(string productionType)
         {
-            throw new NotImplementedException("issue 3");
+            Branch branch = GetLocalBranchInfo(productionType);
+            return branch == null ? null : branch.BranchType;
         }
 
+        /// <summary>
+        /// 该软件类型最大BRANCH_TYPE中编号最小的网点编号(没有网点时为null)
+        /// </summary>
         public string SelectBranchNo(string productionType)
         {
-            throw new NotImplementedException("issue 3");
+            Branch branch = GetLocalBranchInfo(productionType);
+            return branch == null ? null : branch.No;
         }
 
+        /// <summary>
+        /// 该软件类型的所有网点：列No、Name、BranchType、ProductionType、CustId
+        /// </summary>
         public DataTable GetOfflineBranchInfo(string productionType)
         {
-            throw new NotImplementedException("issue 3");
+            return Query(BranchSelect + "branch_no",
+                new NpgsqlParameter("type", (object)productionType ?? DBNull.Value));
         }
 
         public bool ExistTable(string tableName)
         {
-            throw new NotImplementedException("issue 3");
+            DataTable table = Query("SELECT 1 FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = @name",
+                new NpgsqlParameter("name", tableName));
+            return table.Rows.Count > 0;
         }
 
         public void ExecuteScript(string sql)
         {
-            throw new NotImplementedException("issue 3");
+            using (var conn = new NpgsqlConnection(GetConnectionString(dbConfig)))
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 在当前门店数据库上查询
+        /// </summary>
+        private DataTable Query(string sql, params NpgsqlParameter[] parameters)
+        {
+            var table = new DataTable();
+            using (var conn = new NpgsqlConnection(GetConnectionString(dbConfig)))
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                cmd.Parameters.AddRange(parameters);
+                conn.Open();
+                using (var reader = cmd.ExecuteReader())
+                {
+                    table.Load(reader);
+                }
+            }
+            return table;
         }
     }
 }
