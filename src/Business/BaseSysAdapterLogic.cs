@@ -109,7 +109,7 @@ namespace Quanerel.MSG.Business
             }
             catch (Exception ex)
             {
-                log.Error(ex);
+                log.Error("数据库连接失败：" + ex.Message);
                 return false;
             }
         }
