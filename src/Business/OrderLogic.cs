@@ -18,9 +18,12 @@ namespace Quanerel.MSG.Business
             throw new NotImplementedException("issue 8");
         }
 
+        /// <summary>
+        /// 同MallLogic.UdateOrderToPF
+        /// </summary>
         public bool UdateOrderToPF(Dictionary<string, object> order)
         {
-            throw new NotImplementedException("issue 4");
+            return new MallLogic().UdateOrderToPF(order);
         }
     }
 }
