@@ -139,6 +139,7 @@ namespace Platform
                     order["Paid"] = true;
                     order["PaidTime"] = now;
                     order["PayFlag"] = "1";
+                    order["PayFlow"]["PayStatus"] = "1";
                     return Reply(true, null, order);
                 case "admin/state":
                     if (Str(body, "SheetNo") != null)

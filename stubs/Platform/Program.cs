@@ -14,7 +14,7 @@
 //   wxpay/query     {CustID,BranchNo,OnLineOrderID}  resultBool = paid
 //   fans/get        {CustId,next_openid}             Message = {total,count,data:{openid:[]},next_openid}
 //   fans/import     {CustId,users:[{cust_user_id,language}]}
-//   marketing/list  {CustId}                         Message = [{MsgId,CustId,Title,Content,CreateDate}]
+//   marketing/list  {CustId}                         Message = [{MsgId,CustId,Title,Content}]
 // Admin (also typed on standard input: order <branchNo> [qr|online|unpaid] [0|1] / paid <sheetNo> / state [sheetNo]):
 //   admin/order {BranchNo,Pay,DeliveryMode}  places an order and pushes it to the branch's MallService
 //   admin/paid  {SheetNo}                    marks its WeChat payment paid
