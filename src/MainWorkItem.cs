@@ -122,6 +122,7 @@ namespace Quanerel.MSG.Assistant
             // MarketingLogic is built only when first requested.
             Services.AddOnDemand<MarketingLogic>();
             Services.AddNew<MallLogic, IMallLogic>();
+            Services.AddNew<ServiceRegister, IServiceRegister>();
         }
 
         /// <summary>

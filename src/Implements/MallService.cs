@@ -30,7 +30,7 @@ namespace Quanerel.MSG.Implements
     {
         public bool Check()
         {
-            throw new NotImplementedException("issue 6");
+            return true;
         }
 
         public string AddOrder(string orderJson)

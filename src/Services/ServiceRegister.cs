@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.ServiceModel;
+using System.ServiceModel.Description;
 using Microsoft.Practices.CompositeUI;
 using Quanerel.MSG.Models;
 
@@ -9,14 +15,76 @@ namespace Quanerel.MSG.Assistant.Services
     /// </summary>
     public class ServiceRegister : IServiceRegister
     {
-        public bool CheckPort(ConfigInfo configInfo) { throw new NotImplementedException("issue 6"); }
+        private static log4net.ILog log = log4net.LogManager.GetLogger("RollingLogFileAppender");
 
-        public bool CheckIp(ConfigInfo configInfo) { throw new NotImplementedException("issue 6"); }
+        /// <summary>
+        /// 已注册的服务类型及其地址
+        /// </summary>
+        private readonly Dictionary<Type, Uri> services = new Dictionary<Type, Uri>();
 
-        public void Register(Type serviceType, ConfigInfo configInfo, WorkItem workItem) { throw new NotImplementedException("issue 6"); }
+        /// <summary>
+        /// 运行中的服务
+        /// </summary>
+        private readonly List<ServiceHost> hosts = new List<ServiceHost>();
 
-        public void ServiceStart(WorkItem workItem) { throw new NotImplementedException("issue 6"); }
+        public bool CheckPort(ConfigInfo configInfo)
+        {
+            int port = Convert.ToInt32(configInfo.SystemConfig.ServiceConfig.Port);
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(p => p.Port == port);
+        }
 
-        public void ServiceStop(WorkItem workItem) { throw new NotImplementedException("issue 6"); }
+        public bool CheckIp(ConfigInfo configInfo)
+        {
+            IPAddress ip;
+            if (!IPAddress.TryParse(configInfo.SystemConfig.ServiceConfig.Ip, out ip)) return false;
+            return IPAddress.IsLoopback(ip) || NetworkInterface.GetAllNetworkInterfaces()
+                .SelectMany(n => n.GetIPProperties().UnicastAddresses)
+                .Any(a => a.Address.Equals(ip));
+        }
+
+        public void Register(Type serviceType, ConfigInfo configInfo, WorkItem workItem)
+        {
+            ServiceConfig service = configInfo.SystemConfig.ServiceConfig;
+            services[serviceType] = new Uri(string.Format("http://{0}:{1}/{2}", service.Ip, service.Port, serviceType.Name));
+        }
+
+        public void ServiceStart(WorkItem workItem)
+        {
+            lock (hosts)
+            {
+                foreach (var service in services)
+                {
+                    if (hosts.Any(h => h.Description.ServiceType == service.Key)) continue;
+                    // 契约为服务类型上标有[ServiceContract]的接口
+                    Type contract = service.Key.GetInterfaces().First(i => i.IsDefined(typeof(ServiceContractAttribute), false));
+                    var host = new ServiceHost(service.Key, service.Value);
+                    host.AddServiceEndpoint(contract, new BasicHttpBinding(), "");
+                    host.Description.Behaviors.Add(new ServiceMetadataBehavior { HttpGetEnabled = true });
+                    host.Open();
+                    hosts.Add(host);
+                    log.Info("服务已启动：" + service.Value);
+                }
+            }
+        }
+
+        public void ServiceStop(WorkItem workItem)
+        {
+            lock (hosts)
+            {
+                foreach (var host in hosts)
+                {
+                    try
+                    {
+                        host.Close(TimeSpan.FromSeconds(5));
+                    }
+                    catch (Exception ex)
+                    {
+                        log.Error(ex);
+                        host.Abort();
+                    }
+                }
+                hosts.Clear();
+            }
+        }
     }
 }
