@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.WinForms;
 
 [assembly: log4net.Config.XmlConfigurator]
@@ -10,7 +11,16 @@ namespace Quanerel.MSG.Assistant
         [STAThread]
         private static void Main()
         {
-            new ShellApplication().Run();
+            try
+            {
+                new ShellApplication().Run();
+            }
+            catch (Exception ex)
+            {
+                // 启动中止(如服务端口被占用)：记录并提示原因
+                log4net.LogManager.GetLogger("RollingLogFileAppender").Error(ex);
+                UI.Controls.MessageBoxEx.Show(ex.Message, "云启-通讯助手", MessageBoxButtons.OK);
+            }
         }
     }
 }
