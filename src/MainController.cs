@@ -89,11 +89,18 @@ namespace Quanerel.MSG.Assistant
         }
 
         /// <summary>
-        /// 网点登出平台
+        /// 网点登出平台(离线时也能退出)
         /// </summary>
         public void LogOut()
         {
-            WorkItem.Services.Get<IClientLogin>().LogOutBranch();
+            try
+            {
+                WorkItem.Services.Get<IClientLogin>().LogOutBranch();
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+            }
         }
     }
 }

@@ -1,5 +1,11 @@
 using System;
 using System.ServiceModel;
+using Newtonsoft.Json.Linq;
+using Npgsql;
+using Quanerel.MSG.Business;
+using Quanerel.MSG.Common;
+using Quanerel.MSG.Common.Data;
+using Quanerel.MSG.Models;
 
 namespace Quanerel.MSG.Implements
 {
@@ -26,8 +32,13 @@ namespace Quanerel.MSG.Implements
         string AddOrder(string orderJson);
     }
 
+    /// <summary>
+    /// 由WCF创建实例(无参构造)；订单存入门店数据库的订单表
+    /// </summary>
     public class MallService : IMallService
     {
+        private static log4net.ILog log = log4net.LogManager.GetLogger("RollingLogFileAppender");
+
         public bool Check()
         {
             return true;
@@ -35,7 +46,72 @@ namespace Quanerel.MSG.Implements
 
         public string AddOrder(string orderJson)
         {
-            throw new NotImplementedException("issue 6");
+            try
+            {
+                JObject order = JObject.Parse(orderJson);
+                using (var conn = new NpgsqlConnection(BaseSysAdapterLogic.GetConnectionString(GetDbConfig())))
+                {
+                    conn.Open();
+                    using (NpgsqlTransaction tran = conn.BeginTransaction())
+                    {
+                        Execute(conn, "INSERT INTO wx_order_master (sheet_no, branch_no, card_id, linkman, contact_tel, address, delivery_mode, "
+                            + "delivery_date, pay_way, pay_flag, amount, delivery_fee, memo) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)",
+                            (string)order["SheetNo"], (string)order["BranchNo"], (string)order["CardId"], (string)order["Linkman"],
+                            (string)order["ContactTel"], (string)order["Address"], (string)order["DeliveryMode"], (DateTime?)order["DeliveryDate"],
+                            (string)order["PayWay"], (string)order["PayFlag"], (decimal?)order["Amount"], (decimal?)order["DeliveryFee"], (string)order["Memo"]);
+                        foreach (JToken detail in order["Details"] ?? new JArray())
+                        {
+                            Execute(conn, "INSERT INTO wx_order_detail (sheet_no, sequence, item_no, item_name, sale_qty, sale_price, sale_amt, memo) "
+                                + "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
+                                (string)order["SheetNo"], (int?)detail["Sequence"], (string)detail["ItemNo"], (string)detail["ItemName"],
+                                (decimal?)detail["SaleQty"], (decimal?)detail["SalePrice"], (decimal?)detail["SaleAmt"], (string)detail["Memo"]);
+                        }
+                        JToken payFlow = order["PayFlow"];
+                        if (payFlow != null && payFlow.HasValues)
+                        {
+                            Execute(conn, "INSERT INTO wx_pay_flow (sheet_no, wx_sheet_no, pay_way, pay_amt, status, pay_status) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
+                                (string)order["SheetNo"], (string)payFlow["WxSheetNo"], (string)payFlow["PayWay"], (decimal?)payFlow["PayAmt"],
+                                (string)payFlow["Status"], (string)payFlow["PayStatus"]);
+                        }
+                        tran.Commit();
+                    }
+                }
+                log.Info("收到订单：" + order["SheetNo"]);
+                return string.Empty;
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// 门店数据库：程序登记的配置，否则本地配置文件
+        /// </summary>
+        private static DbConfig GetDbConfig()
+        {
+            object configInfo;
+            if (ServicesConfig.StoryData.TryGetValue("ConfigInfo", out configInfo))
+            {
+                return ((ConfigInfo)configInfo).SystemConfig.DbConfig;
+            }
+            return XmlUtils.Deserializer<SysConfig>(BaseSysAdapterLogic.ConfigFile).DbConfig;
+        }
+
+        /// <summary>
+        /// 执行SQL，值依次为参数@p0、@p1...
+        /// </summary>
+        private static void Execute(NpgsqlConnection conn, string sql, params object[] values)
+        {
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.Add(new NpgsqlParameter("p" + i, values[i] ?? DBNull.Value));
+                }
+                cmd.ExecuteNonQuery();
+            }
         }
     }
 }

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Text;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using Microsoft.Practices.CompositeUI;
 using Quanerel.MSG.Models;
@@ -59,7 +61,10 @@ namespace Quanerel.MSG.Assistant.Services
                     Type contract = service.Key.GetInterfaces().First(i => i.IsDefined(typeof(ServiceContractAttribute), false));
                     var host = new ServiceHost(service.Key, service.Value);
                     host.AddServiceEndpoint(contract, new BasicHttpBinding(), "");
-                    host.Description.Behaviors.Add(new ServiceMetadataBehavior { HttpGetEnabled = true });
+                    // 帮助页和WSDL用普通HTTP绑定：Mono默认的元数据绑定带事务流，会在调用线程上留下TransactionScope(之后Npgsql打开连接失败)
+                    var getBinding = new CustomBinding(new TextMessageEncodingBindingElement(MessageVersion.None, Encoding.UTF8), new HttpTransportBindingElement());
+                    host.Description.Behaviors.Find<ServiceDebugBehavior>().HttpHelpPageBinding = getBinding;
+                    host.Description.Behaviors.Add(new ServiceMetadataBehavior { HttpGetEnabled = true, HttpGetBinding = getBinding });
                     host.Open();
                     hosts.Add(host);
                     log.Info("服务已启动：" + service.Value);
