@@ -89,18 +89,11 @@ namespace Quanerel.MSG.Assistant
         }
 
         /// <summary>
-        /// 网点登出平台(离线时也能退出)
+        /// 网点登出平台
         /// </summary>
         public void LogOut()
         {
-            try
-            {
-                WorkItem.Services.Get<IClientLogin>().LogOutBranch();
-            }
-            catch (Exception ex)
-            {
-                log.Error(ex);
-            }
+            WorkItem.Services.Get<IClientLogin>().LogOutBranch();
         }
     }
 }
