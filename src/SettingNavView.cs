@@ -112,6 +112,7 @@ namespace Quanerel.MSG.Assistant
             if (Validate())
             {
                 PopPictureButton ppButton = sender as PopPictureButton;
+                CurrentView = ppButton.TagPage;
                 SetSelectPage(ppButton.TagPage);
                 if (ppButton.TagPage == "BranchSettingView")
                 {
