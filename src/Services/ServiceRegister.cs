@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Text;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -32,7 +33,21 @@ namespace Quanerel.MSG.Assistant.Services
         public bool CheckPort(ConfigInfo configInfo)
         {
             int port = Convert.ToInt32(configInfo.SystemConfig.ServiceConfig.Port);
-            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(p => p.Port == port);
+            // 试着在该端口监听(Mono的GetActiveTcpListeners把TIME_WAIT的连接也算作监听)
+            var listener = new TcpListener(IPAddress.Any, port);
+            try
+            {
+                listener.Start();
+                return false;
+            }
+            catch (SocketException)
+            {
+                return true;
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         public bool CheckIp(ConfigInfo configInfo)

@@ -122,6 +122,22 @@ namespace Quanerel.MSG.Assistant.Tests
         }
 
         [Fact]
+        public void CheckPortCountsListenersNotClosedConnections()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ConfigInfo config = ServiceConfig(new ConfigInfo(), ((IPEndPoint)listener.LocalEndpoint).Port);
+            var client = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            listener.AcceptTcpClient().Close();
+            Assert.True(new ServiceRegister().CheckPort(config));
+
+            // The accepted side closed first, so the port keeps a TIME_WAIT entry but no listener.
+            client.Close();
+            listener.Stop();
+            Assert.False(new ServiceRegister().CheckPort(config));
+        }
+
+        [Fact]
         public void PushedOrderReachesTheOrderTablesOnce()
         {
             using (var db = new TestDb())
