@@ -7,8 +7,10 @@ using System.Reflection;
 using System.ServiceModel;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
+using Newtonsoft.Json.Linq;
 using Quanerel.MSG.Assistant.Services;
 using Quanerel.MSG.Assistant.UI;
+using Quanerel.MSG.Business;
 using Quanerel.MSG.Common.Data;
 using Quanerel.MSG.Implements;
 using Quanerel.MSG.Models;
@@ -169,6 +171,34 @@ namespace Quanerel.MSG.Assistant.Tests
                 finally
                 {
                     register.ServiceStop(null);
+                }
+            }
+        }
+
+        [Fact]
+        public void PaymentPollingRemovesThePaidSheetAndKeepsPollingTheOther()
+        {
+            using (var platform = new PlatformFixture())
+            {
+                PlatformClient.Call(platform.BaseAddress, "branch/register", new { CustId = 1001, BranchNo = "000102", Ip = "127.0.0.1", Port = "1" });
+                var paid = new PollQuery { CustID = 1001, BranchNo = "000102", OnLineOrderID = (string)((JObject)platform.PlaceOrder("000102").Message)["SheetNo"] };
+                var unpaid = new PollQuery { CustID = 1001, BranchNo = "000102", OnLineOrderID = (string)((JObject)platform.PlaceOrder("000102").Message)["SheetNo"] };
+                Assert.True(platform.MarkPaid(paid.OnLineOrderID).resultBool);
+                AppData.PollQuerys.Add(paid);
+                AppData.PollQuerys.Add(unpaid);
+                var form = BuildRoot().Items.AddNew<MainForm>("Shell");
+                try
+                {
+                    typeof(MainForm).GetMethod("Query", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+                    Assert.True(paid.IsOver);
+                    Assert.DoesNotContain(paid, AppData.PollQuerys);
+                    Assert.Contains(unpaid, AppData.PollQuerys);
+                }
+                finally
+                {
+                    AppData.PollQuerys.Clear();
+                    form.Dispose();
                 }
             }
         }
