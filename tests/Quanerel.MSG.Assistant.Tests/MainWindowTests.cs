@@ -140,6 +140,19 @@ namespace Quanerel.MSG.Assistant.Tests
         }
 
         [Fact]
+        public void CheckIpAcceptsOnlyAddressesOfThisMachine()
+        {
+            var register = new ServiceRegister();
+            var config = new ConfigInfo();
+            config.SystemConfig.ServiceConfig = new ServiceConfig { Ip = "127.0.0.1" };
+            Assert.True(register.CheckIp(config));
+            config.SystemConfig.ServiceConfig.Ip = "203.0.113.9";
+            Assert.False(register.CheckIp(config));
+            config.SystemConfig.ServiceConfig.Ip = "本机";
+            Assert.False(register.CheckIp(config));
+        }
+
+        [Fact]
         public void PushedOrderReachesTheOrderTablesOnce()
         {
             using (var db = new TestDb())
