@@ -31,6 +31,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall
         }
         private void AddViews()
         { 
+            this.Items.AddNew<TaskNotifier>("TaskNotifier");
             this.SmartParts.AddNew<SysConfigView>("SysConfigView");
             this.Items.AddNew<InitFansView>("InitFansView");
             InitView initView = this.Items.AddNew<InitView>("InitView");

@@ -88,7 +88,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS
 
             //判断是否一键初始化粉丝数据
             DialogResult dr = MessageBoxEx.Show("确定开始导入吗？", "通讯助手", MessageBoxButtons.YesNo);
-            if (dr == DialogResult.OK)
+            if (dr == DialogResult.Yes)
             {
 
                 txtLogs.Text = "";

@@ -1,5 +1,7 @@
 using System;
+using Microsoft.Practices.CompositeUI;
 using Quanerel.MSG.Assistant.UI.SYS.Interfaces;
+using Quanerel.MSG.Business;
 using Quanerel.MSG.Common.Views;
 using Quanerel.O2O.Entity;
 
@@ -10,14 +12,23 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
     /// </summary>
     public class InitFansViewPresenter : Presenter<IInitFans>
     {
+        [ServiceDependency]
+        public IWeChatLogic WeChatLogic { get; set; }
+
+        /// <summary>
+        /// 从nextOpenId开始取关注者列表(微信格式的json)
+        /// </summary>
         public string GetUser(string nextOpenId)
         {
-            throw new NotImplementedException("issue 7");
+            return WeChatLogic.GetUser(nextOpenId);
         }
 
+        /// <summary>
+        /// 上传一批会员
+        /// </summary>
         public ResultEntity InitMemberInfo(string json)
         {
-            throw new NotImplementedException("issue 7");
+            return WeChatLogic.InitMemberInfo(json);
         }
     }
 }
