@@ -36,5 +36,10 @@ namespace Quanerel.MSG.Business
         DataSet GetPayFlow(string sheetNo);
 
         string SelectWeipaySheetno(string sheetNo);
+
+        /// <summary>
+        /// 网点的送货人(列ManNo、ManName)
+        /// </summary>
+        DataSet QueryDeliveryMan(string branchNo);
     }
 }

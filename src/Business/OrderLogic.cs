@@ -8,14 +8,30 @@ namespace Quanerel.MSG.Business
     /// </summary>
     public class OrderLogic : IOrderLogic
     {
+        /// <summary>
+        /// 作废(状态9)：逐单先平台后本地；有一单失败即停止并返回false
+        /// </summary>
         public bool OrderCancel(List<string> sheetNos)
         {
-            throw new NotImplementedException("issue 8");
+            foreach (string sheetNo in sheetNos)
+            {
+                var dics = new Dictionary<string, object>();
+                dics.Add("SheetNo", sheetNo.Trim());
+                dics.Add("Status", 9);
+                if (!UdateOrderToPF(dics))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
+        /// <summary>
+        /// 记下订单的付款：支付流水已付(没有流水时按订单金额新增一条线上支付)，订单付款标志为1
+        /// </summary>
         public bool InsertPayFlow(string sheetNo)
         {
-            throw new NotImplementedException("issue 8");
+            return MicroOrderLogic.RecordPay(sheetNo, null, null, "2") > 0;
         }
 
         public bool UdateOrderToPF(Dictionary<string, object> order)

@@ -1,4 +1,5 @@
-using System;
+using System.Collections.Generic;
+using Microsoft.Practices.CompositeUI;
 using Quanerel.MSG.Business.Pay;
 
 namespace Quanerel.MSG.Business
@@ -8,9 +9,23 @@ namespace Quanerel.MSG.Business
     /// </summary>
     public class PaymentLogic : IPaymentLogic
     {
+        [ServiceDependency]
+        public IOrderLogic OrderLogic { get; set; }
+
+        /// <summary>
+        /// 记下收款(付款方式、应付金额)，再把订单改为已完成、已付款(先平台后本地)
+        /// </summary>
         public bool Pay(PayContext context)
         {
-            throw new NotImplementedException("issue 8");
+            if (MicroOrderLogic.RecordPay(context.SheetNo, context.PayWay, context.Total, "1") == 0)
+            {
+                return false;
+            }
+            Dictionary<string, object> dics = new Dictionary<string, object>();
+            dics.Add("SheetNo", context.SheetNo.Trim());
+            dics.Add("Status", 2);
+            dics.Add("PayFlag", 1);
+            return OrderLogic.UdateOrderToPF(dics);
         }
     }
 }

@@ -33,6 +33,11 @@ namespace Quanerel.MSG.Assistant.UI.Mall
         { 
             this.SmartParts.AddNew<SysConfigView>("SysConfigView");
             this.Items.AddNew<InitFansView>("InitFansView");
+            this.SmartParts.AddNew<OrderView>("OrderView");
+            this.Items.AddNew<OrderEditView>("OrderEditView");
+            this.Items.AddNew<DeliverChooseView>("DeliverChooseView");
+            this.Items.AddNew<PaymentView>("PaymentView");
+            this.Items.AddNew<LastSaleView>("LastSaleView");
             InitView initView = this.Items.AddNew<InitView>("InitView");
             DialogResult dialogResult = initView.ShowDialog();
             if (dialogResult == DialogResult.Cancel)

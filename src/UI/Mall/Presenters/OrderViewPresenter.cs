@@ -144,8 +144,18 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
             return MicroOrderLogic.GetNoDealSheetCount();
         }
 
+        /// <summary>
+        /// 把主窗体(根WorkItem的Shell)带到前面：显示、从最小化恢复并激活
+        /// </summary>
         public void OpenMain()
         {
+            Form shell = WorkItem.RootWorkItem.Items.Get<Form>("Shell");
+            shell.Show();
+            if (shell.WindowState == FormWindowState.Minimized)
+            {
+                shell.WindowState = FormWindowState.Normal;
+            }
+            shell.Activate();
         }
 
         /// <summary>
