@@ -42,7 +42,6 @@ namespace Quanerel.MSG.Assistant.UI.Crating.Presenters
             {
                 try
                 {
-                    Msg = "正在检查数据库";
                     IDbTableCheck dbTableCheck = WorkItem.Services.Get<IDbTableCheck>();
                     if (!dbTableCheck.Check(WorkItem.Services.Get<IWholenessCheckTable>(), productionType))
                     {
