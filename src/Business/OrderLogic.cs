@@ -34,9 +34,12 @@ namespace Quanerel.MSG.Business
             return MicroOrderLogic.RecordPay(sheetNo, null, null, "2") > 0;
         }
 
+        /// <summary>
+        /// 同MallLogic.UdateOrderToPF
+        /// </summary>
         public bool UdateOrderToPF(Dictionary<string, object> order)
         {
-            throw new NotImplementedException("issue 4");
+            return new MallLogic().UdateOrderToPF(order);
         }
     }
 }
