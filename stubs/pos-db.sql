@@ -38,4 +38,6 @@ INSERT INTO or_base_branch VALUES
 INSERT INTO or_base_deliveryman VALUES
     ('01', '张三', '000101'),
     ('02', '李四', '000101'),
+    ('04', '赵六', '000102'),
+    ('05', '钱七', '000102'),
     ('03', '王五', '000301');

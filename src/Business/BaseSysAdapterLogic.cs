@@ -76,7 +76,7 @@ namespace Quanerel.MSG.Business
         }
 
         /// <summary>
-        /// 门店数据库的连接串(连接超时短，服务器停止时很快失败)
+        /// 门店数据库的连接串(连接超时短，服务器停止时很快失败；不加入环境事务：Mono的WCF宿主会在线程池线程上留下已完成的TransactionScope)
         /// </summary>
         public static string GetConnectionString(DbConfig dbConfig)
         {
@@ -87,6 +87,7 @@ namespace Quanerel.MSG.Business
                 Password = dbConfig.Password,
                 Database = dbConfig.DataBase,
                 Timeout = 3,
+                Enlist = false,
                 Pooling = false
             };
             if (!string.IsNullOrEmpty(dbConfig.Port)) builder.Port = int.Parse(dbConfig.Port);

@@ -121,7 +121,7 @@ namespace Quanerel.MSG.Business
         /// </summary>
         public void OrderDelivery(string sheetNo, string deliveryMan, string branchNo, string flowNo)
         {
-            Execute("UPDATE wx_order_master SET status = '1', send_man = @man, flow_no = @flow, send_man_name = "
+            BaseSysAdapterLogic.ExecuteLocal("UPDATE wx_order_master SET status = '1', send_man = @man, flow_no = @flow, send_man_name = "
                 + "(SELECT man_name FROM or_base_deliveryman WHERE man_no = @man AND branch_no = @branch) WHERE sheet_no = @no",
                 new NpgsqlParameter("man", deliveryMan), new NpgsqlParameter("flow", flowNo),
                 new NpgsqlParameter("branch", branchNo), new NpgsqlParameter("no", sheetNo.Trim()));
@@ -165,7 +165,7 @@ namespace Quanerel.MSG.Business
         /// </summary>
         internal static int RecordPay(string sheetNo, string payWay, double? amt, string flowStatus)
         {
-            return Execute("UPDATE wx_pay_flow SET pay_status = '1', pay_way = COALESCE(@way, pay_way), pay_amt = COALESCE(@amt, pay_amt) "
+            return BaseSysAdapterLogic.ExecuteLocal("UPDATE wx_pay_flow SET pay_status = '1', pay_way = COALESCE(@way, pay_way), pay_amt = COALESCE(@amt, pay_amt) "
                 + "WHERE sheet_no = @no AND pay_status = '0'; "
                 + "INSERT INTO wx_pay_flow (sheet_no, wx_sheet_no, pay_way, pay_amt, status, pay_status) "
                 + "SELECT sheet_no, sheet_no, COALESCE(@way, pay_way), COALESCE(@amt, amount + delivery_fee), @status, '1' FROM wx_order_master "
@@ -179,21 +179,14 @@ namespace Quanerel.MSG.Business
         #region 门店数据库
 
         /// <summary>
-        /// 打开SysCfg.config中的门店数据库
+        /// 在SysCfg.config的门店数据库上查询
         /// </summary>
-        private static NpgsqlConnection Open()
+        private static DataSet Fill(string sql, params NpgsqlParameter[] parameters)
         {
             var configInfo = new ConfigInfo();
             new BaseSysAdapterLogic().InitLocalConfig(configInfo);
-            var conn = new NpgsqlConnection(BaseSysAdapterLogic.GetConnectionString(configInfo.SystemConfig.DbConfig));
-            conn.Open();
-            return conn;
-        }
-
-        private static DataSet Fill(string sql, params NpgsqlParameter[] parameters)
-        {
             var ds = new DataSet();
-            using (var conn = Open())
+            using (var conn = new NpgsqlConnection(BaseSysAdapterLogic.GetConnectionString(configInfo.SystemConfig.DbConfig)))
             using (var cmd = new NpgsqlCommand(sql, conn))
             using (var adapter = new NpgsqlDataAdapter(cmd))
             {
@@ -201,16 +194,6 @@ namespace Quanerel.MSG.Business
                 adapter.Fill(ds);
             }
             return ds;
-        }
-
-        private static int Execute(string sql, params NpgsqlParameter[] parameters)
-        {
-            using (var conn = Open())
-            using (var cmd = new NpgsqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                return cmd.ExecuteNonQuery();
-            }
         }
 
         #endregion

@@ -32,6 +32,7 @@ namespace Quanerel.MSG.Assistant.Tests
         public readonly TestDb Db = new TestDb();
         public readonly PlatformFixture Platform = new PlatformFixture();
         public readonly WorkItem Mall;
+        public readonly ConfigInfo ConfigInfo;
 
         public OrderFixture()
         {
@@ -44,7 +45,7 @@ namespace Quanerel.MSG.Assistant.Tests
             var sys = new SysConfig { DbConfig = Db.Config, ServiceConfig = new ServiceConfig { Ip = "127.0.0.1", Port = port }, ProductionType = "1" };
             XmlUtils.Serializer(sys, BaseSysAdapterLogic.ConfigFile);
             var bsa = new BaseSysAdapterLogic();
-            ConfigInfo configInfo = bsa.SetSysConfig();
+            ConfigInfo configInfo = ConfigInfo = bsa.SetSysConfig();
             new DbTableCheck().Check(bsa, "1");
             bsa.InsertOrUpdateConfigData(configInfo);
             ServicesConfig.StoryData["ConfigInfo"] = configInfo;
@@ -61,7 +62,7 @@ namespace Quanerel.MSG.Assistant.Tests
         /// </summary>
         public string Order(string pay, string deliveryMode = "1")
         {
-            var result = Platform.PlaceOrder("000101", pay, deliveryMode);
+            var result = Platform.PlaceOrder(ConfigInfo.CustomerConfig.Branch.No, pay, deliveryMode);
             Assert.True(result.resultBool, result.resultError);
             return (string)((JObject)result.Message)["SheetNo"];
         }
@@ -73,11 +74,11 @@ namespace Quanerel.MSG.Assistant.Tests
 
         public void Dispose()
         {
+            Db.Dispose();
             Mall.RootWorkItem.Services.Get<IServiceRegister>().ServiceStop(Mall.RootWorkItem);
             ServicesConfig.StoryData.Remove("ConfigInfo");
             Environment.CurrentDirectory = oldDir;
             Platform.Dispose();
-            Db.Dispose();
             Directory.Delete(Dir, true);
         }
     }
@@ -180,16 +181,16 @@ namespace Quanerel.MSG.Assistant.Tests
             DataTable grid = Search("0", "1", "0", sheetNo).Tables[0];
             grid.Rows[0]["IsChecked"] = "1";
 
-            Assert.True(presenter.DeliverOrder(presenter.CheckTheGoodsSendBefore(grid), "01", "张三"));
+            Assert.True(presenter.DeliverOrder(presenter.CheckTheGoodsSendBefore(grid), "04", "赵六"));
 
             DataRow row = Row(sheetNo);
             Assert.Equal("1", row["Status"]);
-            Assert.Equal("张三", row["SendmanName"]);
+            Assert.Equal("赵六", row["SendmanName"]);
             Assert.StartsWith("PS", (string)row["FlowNo"]);
             Assert.Equal("1", PlatformValue(sheetNo, "Status"));
-            Assert.Equal("01", PlatformValue(sheetNo, "DeliveryMan"));
+            Assert.Equal("04", PlatformValue(sheetNo, "DeliveryMan"));
             string payUrl = PlatformValue(sheetNo, "PayUrl");
-            Assert.Contains("送货人：张三", store.Printed);
+            Assert.Contains("送货人：赵六", store.Printed);
             Assert.Contains("微信扫码支付：" + payUrl, store.Printed);
 
             int length = store.Printed.Length;

@@ -60,7 +60,7 @@ namespace Quanerel.MSG.Assistant.Tests
 
         private static NpgsqlConnection Open(string database)
         {
-            var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=pos;Password=pos;Database=" + database);
+            var conn = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Username=pos;Password=pos;Enlist=false;Database=" + database);
             conn.Open();
             return conn;
         }
