@@ -18,9 +18,10 @@ namespace Quanerel.MSG.Business
         private const string PayWayName = "CASE {0} WHEN 'Z' THEN '微信支付' WHEN 'RMB' THEN '现金' ELSE {0} END AS \"PayWayName\"";
 
         /// <summary>
-        /// 订单列表的列(OrderView的表格和各Presenter所读的列名)
+        /// 订单列表的列(OrderView的表格和各Presenter所读的列名)。IsChecked为bool：Mono的勾选列按bool显示和写回，
+        /// "IsChecked = 1"对bool列同样成立
         /// </summary>
-        private static readonly string OrderSelect = "SELECT 0 AS \"IsChecked\", m.sheet_no AS \"Sheet_No\", m.linkman AS \"Linkman\", "
+        private static readonly string OrderSelect = "SELECT false AS \"IsChecked\", m.sheet_no AS \"Sheet_No\", m.linkman AS \"Linkman\", "
             + "CASE m.delivery_mode WHEN '1' THEN '送货上门' ELSE '门店自提' END AS \"DeliveryName\", "
             + "CASE m.status WHEN '0' THEN '已下单' WHEN '1' THEN '配送中' WHEN '2' THEN '已完成' WHEN '9' THEN '已作废' ELSE m.status END AS \"StatusName\", "
             + "m.amount AS \"Amount\", m.delivery_fee AS \"DeliveryFee\", m.contact_tel AS \"ContactTel\", "

@@ -127,7 +127,7 @@ namespace Quanerel.MSG.Assistant.Tests
             Assert.DoesNotContain(qr, sheets(Search("1,2,9", "0,1", "0,1", "")));
             Assert.Equal(new[] { online }, sheets(Search("0", "0,1", "0,1", (string)Row(online)["ContactTel"])));
             DataRow row = Search("0", "1", "0", qr).Tables[0].Rows[0];
-            Assert.Equal(0, row["IsChecked"]);
+            Assert.Equal(false, row["IsChecked"]);
             Assert.Equal("送货上门", row["DeliveryName"]);
             Assert.Equal("已下单", row["StatusName"]);
             Assert.Equal("未支付", row["PayFlagname"]);
@@ -179,7 +179,7 @@ namespace Quanerel.MSG.Assistant.Tests
             Assert.False(presenter.PrintAgain(new List<string> { sheetNo }, out msg));
             Assert.Equal("只能选择状态为【配送中】的订单进行重打印操作！", msg);
             DataTable grid = Search("0", "1", "0", sheetNo).Tables[0];
-            grid.Rows[0]["IsChecked"] = "1";
+            grid.Rows[0]["IsChecked"] = true;
 
             Assert.True(presenter.DeliverOrder(presenter.CheckTheGoodsSendBefore(grid), "04", "赵六"));
 

@@ -81,6 +81,8 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 cbOrderDelivery1.Checked = true;
                 dgOrder.AutoGenerateColumns = false;
                 dgOrderDetail.AutoGenerateColumns = false;
+                // A tick is ended into the DataTable at once, so the buttons' Select sees it on the current row too.
+                dgOrder.CellValueChanged += (sender, e) => dgOrder.BindingContext[dgOrder.DataSource].EndCurrentEdit();
             }
 
             private void SearchOrders()
