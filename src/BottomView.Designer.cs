@@ -35,7 +35,7 @@ namespace Quanerel.MSG.Assistant
             // btnUp
             // 
             this.btnUp.Enabled = false;
-            this.btnUp.Location = new System.Drawing.Point(250, 18);
+            this.btnUp.Location = new System.Drawing.Point(130, 18);
             this.btnUp.Name = "btnUp";
             this.btnUp.Size = new System.Drawing.Size(90, 30);
             this.btnUp.TabIndex = 0;
@@ -44,7 +44,7 @@ namespace Quanerel.MSG.Assistant
             // 
             // btnDown
             // 
-            this.btnDown.Location = new System.Drawing.Point(350, 18);
+            this.btnDown.Location = new System.Drawing.Point(230, 18);
             this.btnDown.Name = "btnDown";
             this.btnDown.Size = new System.Drawing.Size(90, 30);
             this.btnDown.TabIndex = 1;
@@ -54,7 +54,7 @@ namespace Quanerel.MSG.Assistant
             // btnFinash
             // 
             this.btnFinash.Enabled = false;
-            this.btnFinash.Location = new System.Drawing.Point(450, 18);
+            this.btnFinash.Location = new System.Drawing.Point(330, 18);
             this.btnFinash.Name = "btnFinash";
             this.btnFinash.Size = new System.Drawing.Size(90, 30);
             this.btnFinash.TabIndex = 2;
@@ -63,7 +63,7 @@ namespace Quanerel.MSG.Assistant
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(550, 18);
+            this.btnExit.Location = new System.Drawing.Point(430, 18);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(70, 30);
             this.btnExit.TabIndex = 3;

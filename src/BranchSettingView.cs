@@ -33,17 +33,14 @@ namespace Quanerel.MSG.Assistant
         public BranchSettingView()
         {
             InitializeComponent();
-            // 显示时从门店数据库取网点和客户(Presenter在构造之后注入)
-            this.VisibleChanged += new EventHandler(BranchSettingView_VisibleChanged);
+            // 首次显示时从门店数据库取网点和客户(Presenter在构造之后注入)；类型变了时由Check重取
+            this.Load += new EventHandler(BranchSettingView_Load);
         }
 
-        private void BranchSettingView_VisibleChanged(object sender, EventArgs e)
+        private void BranchSettingView_Load(object sender, EventArgs e)
         {
-            if (Visible && Presenter != null)
-            {
-                LoadData();
-                CheckUserInfo();
-            }
+            LoadData();
+            CheckUserInfo();
         }
 
         /// <summary>
