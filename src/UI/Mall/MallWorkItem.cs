@@ -31,8 +31,14 @@ namespace Quanerel.MSG.Assistant.UI.Mall
         }
         private void AddViews()
         { 
+            this.Items.AddNew<TaskNotifier>("TaskNotifier");
             this.SmartParts.AddNew<SysConfigView>("SysConfigView");
             this.Items.AddNew<InitFansView>("InitFansView");
+            this.SmartParts.AddNew<OrderView>("OrderView");
+            this.Items.AddNew<OrderEditView>("OrderEditView");
+            this.Items.AddNew<DeliverChooseView>("DeliverChooseView");
+            this.Items.AddNew<PaymentView>("PaymentView");
+            this.Items.AddNew<LastSaleView>("LastSaleView");
             InitView initView = this.Items.AddNew<InitView>("InitView");
             DialogResult dialogResult = initView.ShowDialog();
             if (dialogResult == DialogResult.Cancel)
