@@ -41,12 +41,13 @@ namespace Quanerel.MSG.Assistant
         }
 
         /// <summary>
-        /// 最后一页时完成可用，下一步不可用
+        /// 最后一页时完成可用，下一步不可用；第一页时上一步不可用(页面选中之后调用)
         /// </summary>
         public void SetFinashBtn(bool isEnd)
         {
             btnFinash.Enabled = isEnd;
             btnDown.Enabled = !isEnd;
+            btnUp.Enabled = !NavView.IsFirst;
         }
         #endregion
 
@@ -61,7 +62,6 @@ namespace Quanerel.MSG.Assistant
             nav.CurrentView = viewId;
             nav.SetSelectPage(viewId);
             nav.Presenter.SetImag(nav.IsEnd);
-            btnUp.Enabled = !nav.IsFirst;
             WorkItem.Workspaces["RightWorkspace"].Show(WorkItem.SmartParts.Get<Control>(viewId));
         }
 

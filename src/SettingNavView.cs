@@ -93,8 +93,9 @@ namespace Quanerel.MSG.Assistant
         /// <param name="e"></param>
         private void OnSelectedItemEvent(object sender, Quanerel.O2O.Core.EventArgs<String> e)
         {
-            // CurrentView is set before ShowView so the presenter reads the new page name while it
-            // switches.
+            // OnSelectedItem (Click, raised first) sets CurrentView only when the page passed its
+            // validator; otherwise the page stays and its message is not shown a second time.
+            if (CurrentView != e.Data) return;
             Presenter.View.CurrentView = e.Data;
             Presenter.ShowView(e.Data);
         }

@@ -27,6 +27,9 @@ namespace Quanerel.MSG.Assistant.UI.SYS
         private void InitializeComponent()
         {
             this.dgvBranch = new System.Windows.Forms.DataGridView();
+            this.colNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colBranchType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnOk = new ButtonEx();
             this.btnCancel = new ButtonEx();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBranch)).BeginInit();
@@ -36,7 +39,12 @@ namespace Quanerel.MSG.Assistant.UI.SYS
             // 
             this.dgvBranch.AllowUserToAddRows = false;
             this.dgvBranch.AllowUserToDeleteRows = false;
+            this.dgvBranch.AutoGenerateColumns = false;
             this.dgvBranch.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvBranch.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colNo,
+            this.colName,
+            this.colBranchType});
             this.dgvBranch.Location = new System.Drawing.Point(12, 42);
             this.dgvBranch.MultiSelect = false;
             this.dgvBranch.Name = "dgvBranch";
@@ -44,6 +52,24 @@ namespace Quanerel.MSG.Assistant.UI.SYS
             this.dgvBranch.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvBranch.Size = new System.Drawing.Size(476, 260);
             this.dgvBranch.TabIndex = 0;
+            // 
+            // colNo
+            // 
+            this.colNo.DataPropertyName = "No";
+            this.colNo.HeaderText = "网点编号";
+            this.colNo.Name = "colNo";
+            // 
+            // colName
+            // 
+            this.colName.DataPropertyName = "Name";
+            this.colName.HeaderText = "网点名称";
+            this.colName.Name = "colName";
+            // 
+            // colBranchType
+            // 
+            this.colBranchType.DataPropertyName = "BranchType";
+            this.colBranchType.HeaderText = "网点类型";
+            this.colBranchType.Name = "colBranchType";
             // 
             // btnOk
             // 
@@ -79,6 +105,9 @@ namespace Quanerel.MSG.Assistant.UI.SYS
         #endregion
 
         private System.Windows.Forms.DataGridView dgvBranch;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBranchType;
         private ButtonEx btnOk;
         private ButtonEx btnCancel;
     }
