@@ -10,10 +10,11 @@ namespace Quanerel.MSG.Business
     public class MarketingLogic
     {
         /// <summary>
-        /// 新消息写入wx_marketing_message(已有的跳过)；失败时抛出异常
+        /// 新消息写入wx_marketing_message(已有的跳过)；失败时抛出异常。还没有配置网点时(设置向导中)不取
         /// </summary>
         public void GetMaketing(CustomerConfig config)
         {
+            if (config.Customer == null && config.Branch == null) return;
             int custId = config.Customer != null ? config.Customer.CustId : config.Branch.CustId;
             JArray messages = PlatformClient.Get<JArray>("marketing/list", new { CustId = custId });
             foreach (JToken message in messages)

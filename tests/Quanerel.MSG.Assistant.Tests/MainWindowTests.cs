@@ -111,9 +111,9 @@ namespace Quanerel.MSG.Assistant.Tests
             try
             {
                 Assert.True(register.CheckPort(config));
+                // No ?wsdl here: under Mono, serving it inside the test AppDomain swaps in System.Web's
+                // configuration system, and appSettings read empty for the rest of the run.
                 Assert.True(Client(port).Check());
-                string wsdl = new WebClient().DownloadString("http://127.0.0.1:" + port + "/MallService?wsdl");
-                Assert.Contains("AddOrder", wsdl);
             }
             finally
             {
