@@ -118,6 +118,7 @@ namespace Quanerel.MSG.Assistant
                     ProductionType = (string)row["ProductionType"],
                     CustId = (int)row["CustId"]
                 };
+                Presenter.CustConfig.Customer = Presenter.WorkItem.Services.Get<Quanerel.MSG.Business.IBaseSysAdapterLogic>().GetLocalCustomerInfo(Presenter.CustConfig.Branch);
                 ShowData();
             });
             organ.ShowDialog(ParentForm);

@@ -117,8 +117,6 @@ namespace Quanerel.MSG.Assistant
 
             // 是否显示组织
             ShowOrgan = true;
-            // 是否显示有效期
-            ShowLimitData = true;
 
             this.stateTool = new StatusStrip();
 

@@ -68,7 +68,7 @@ namespace Quanerel.MSG.Business
             ServiceConfig service = configInfo.SystemConfig.ServiceConfig ?? new ServiceConfig();
             try
             {
-                return PlatformClient.Call("branch/register", new
+                ResultEntity re = PlatformClient.Call("branch/register", new
                 {
                     branch.CustId,
                     BranchNo = branch.No,
@@ -78,6 +78,9 @@ namespace Quanerel.MSG.Business
                     service.Ip,
                     service.Port
                 });
+                // 上传成功后取回网点的有效期和服务器时间(主窗体按它显示使用期限)
+                if (re.resultBool) LoadValidity(branch);
+                return re;
             }
             catch (Exception ex)
             {

@@ -8,6 +8,8 @@ namespace Quanerel.MSG.Business
     /// </summary>
     public class OrderLogic : IOrderLogic
     {
+        private static log4net.ILog log = log4net.LogManager.GetLogger("RollingLogFileAppender");
+
         /// <summary>
         /// 作废(状态9)：逐单先平台后本地；有一单失败即停止并返回false
         /// </summary>
@@ -18,7 +20,7 @@ namespace Quanerel.MSG.Business
                 var dics = new Dictionary<string, object>();
                 dics.Add("SheetNo", sheetNo.Trim());
                 dics.Add("Status", 9);
-                if (!UdateOrderToPF(dics))
+                if (!new MallLogic().UdateOrderToPF(dics))
                 {
                     return false;
                 }
@@ -35,11 +37,19 @@ namespace Quanerel.MSG.Business
         }
 
         /// <summary>
-        /// 同MallLogic.UdateOrderToPF
+        /// 同MallLogic.UdateOrderToPF；平台不可达时记录日志并返回false(调用者只看返回值)
         /// </summary>
         public bool UdateOrderToPF(Dictionary<string, object> order)
         {
-            return new MallLogic().UdateOrderToPF(order);
+            try
+            {
+                return new MallLogic().UdateOrderToPF(order);
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                return false;
+            }
         }
     }
 }

@@ -100,7 +100,10 @@ namespace Quanerel.MSG.Assistant.Tests
         public void BranchConfigIsUploadedAndReloadedFromThePlatform()
         {
             ConfigInfo config = logic.SetSysConfig();
+            config.CustomerConfig.Branch.KMValidity = null;
             Assert.True(logic.InsertOrUpdateConfigData(config).resultBool);
+            // The wizard's upload brings the validity the main window shows (the catering edition reloads nothing).
+            Assert.True(config.CustomerConfig.Branch.KMValidity < config.CustomerConfig.Branch.SysTime);
             var branch = platform.State()["Branches"].Single(b => (string)b["BranchNo"] == "000102");
             Assert.Equal(config.SystemConfig.ServiceConfig.Port, (string)branch["Port"]);
 
@@ -227,6 +230,8 @@ namespace Quanerel.MSG.Assistant.Tests
                 Assert.False(new WeChatLogic().InitMemberInfo("{\"users\":[]}").resultBool);
                 Assert.Throws<WebException>(() => new WeChatLogic().SelectOrderStatus_wx(new WXPayRequest()));
                 Assert.Throws<WebException>(() => new MallLogic().UdateOrderToPF(new Dictionary<string, object> { { "SheetNo", "WX0" }, { "Status", 1 } }));
+                // The timed-out payment timer has no catch: its path reports false instead.
+                Assert.False(new OrderLogic().UdateOrderToPF(new Dictionary<string, object> { { "SheetNo", "WX0" }, { "Status", 2 } }));
                 Assert.Throws<WebException>(() => new MarketingLogic().GetMaketing(config.CustomerConfig));
                 new ClientLogin().LogOutBranch();
             }
