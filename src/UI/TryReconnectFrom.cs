@@ -59,17 +59,7 @@ namespace Quanerel.MSG.Assistant.UI
                 this.lblMsg.Text = "请检测您的数据库连接";
                 return;
             }
-            bool internet;
-            try
-            {
-                internet = BaseSysAdapterService.IntenetCheck(ConfigurationManager.AppSettings["ServerArea"]);
-            }
-            catch (Exception ex)
-            {
-                log.Error(ex);
-                internet = false;
-            }
-            if (!internet)
+            if (!BaseSysAdapterService.IntenetCheck(ConfigurationManager.AppSettings["ServerArea"]))
             {
                 this.lblMsg.Text = "请检测您的网络连接";
                 return;
