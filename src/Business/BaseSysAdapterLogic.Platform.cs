@@ -122,9 +122,9 @@ namespace Quanerel.MSG.Business
         }
 
         /// <summary>
-        /// 在SysCfg.config的门店数据库上执行一条SQL，返回影响的行数
+        /// SysCfg.config中的门店数据库配置；没有时抛出异常
         /// </summary>
-        internal static int ExecuteLocal(string sql, params NpgsqlParameter[] parameters)
+        internal static DbConfig LocalDbConfig()
         {
             var logic = new BaseSysAdapterLogic();
             logic.InitLocalConfig(new ConfigInfo());
@@ -132,7 +132,15 @@ namespace Quanerel.MSG.Business
             {
                 throw new InvalidOperationException("没有门店数据库配置(" + ConfigFile + ")");
             }
-            using (var conn = new NpgsqlConnection(GetConnectionString(logic.dbConfig)))
+            return logic.dbConfig;
+        }
+
+        /// <summary>
+        /// 在SysCfg.config的门店数据库上执行一条SQL，返回影响的行数
+        /// </summary>
+        internal static int ExecuteLocal(string sql, params NpgsqlParameter[] parameters)
+        {
+            using (var conn = new NpgsqlConnection(GetConnectionString(LocalDbConfig())))
             using (var cmd = new NpgsqlCommand(sql, conn))
             {
                 cmd.Parameters.AddRange(parameters);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Npgsql;
 using NpgsqlTypes;
-using Quanerel.MSG.Models;
 
 namespace Quanerel.MSG.Business
 {
@@ -184,10 +183,8 @@ namespace Quanerel.MSG.Business
         /// </summary>
         private static DataSet Fill(string sql, params NpgsqlParameter[] parameters)
         {
-            var configInfo = new ConfigInfo();
-            new BaseSysAdapterLogic().InitLocalConfig(configInfo);
             var ds = new DataSet();
-            using (var conn = new NpgsqlConnection(BaseSysAdapterLogic.GetConnectionString(configInfo.SystemConfig.DbConfig)))
+            using (var conn = new NpgsqlConnection(BaseSysAdapterLogic.GetConnectionString(BaseSysAdapterLogic.LocalDbConfig())))
             using (var cmd = new NpgsqlCommand(sql, conn))
             using (var adapter = new NpgsqlDataAdapter(cmd))
             {

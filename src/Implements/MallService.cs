@@ -3,7 +3,6 @@ using System.ServiceModel;
 using Newtonsoft.Json.Linq;
 using Npgsql;
 using Quanerel.MSG.Business;
-using Quanerel.MSG.Common;
 using Quanerel.MSG.Common.Data;
 using Quanerel.MSG.Models;
 
@@ -96,7 +95,7 @@ namespace Quanerel.MSG.Implements
             {
                 return ((ConfigInfo)configInfo).SystemConfig.DbConfig;
             }
-            return XmlUtils.Deserializer<SysConfig>(BaseSysAdapterLogic.ConfigFile).DbConfig;
+            return BaseSysAdapterLogic.LocalDbConfig();
         }
 
         /// <summary>
