@@ -41,13 +41,15 @@ namespace Quanerel.MSG.Assistant
         }
 
         /// <summary>
-        /// 最后一页时完成可用，下一步不可用；第一页时上一步不可用(页面选中之后调用)
+        /// 最后一页时完成可用，下一步不可用；第一页时上一步不可用(页面选中之后、显示之前调用)；
+        /// 最后一页(网点页)按此时所选的类型重取网点，显示的即完成时保存的
         /// </summary>
         public void SetFinashBtn(bool isEnd)
         {
             btnFinash.Enabled = isEnd;
             btnDown.Enabled = !isEnd;
             btnUp.Enabled = !NavView.IsFirst;
+            if (isEnd) WorkItem.SmartParts.Get<BranchSettingView>("BranchSettingView").LoadData();
         }
         #endregion
 

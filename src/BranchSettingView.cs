@@ -33,7 +33,7 @@ namespace Quanerel.MSG.Assistant
         public BranchSettingView()
         {
             InitializeComponent();
-            // 首次显示时从门店数据库取网点和客户(Presenter在构造之后注入)；类型变了时由Check重取
+            // 首次显示时从门店数据库取网点和客户(Presenter在构造之后注入)；以后每次显示前由BottomView.SetFinashBtn重取
             this.Load += new EventHandler(BranchSettingView_Load);
         }
 
@@ -119,6 +119,7 @@ namespace Quanerel.MSG.Assistant
                     CustId = (int)row["CustId"]
                 };
                 Presenter.CustConfig.Customer = Presenter.WorkItem.Services.Get<Quanerel.MSG.Business.IBaseSysAdapterLogic>().GetLocalCustomerInfo(Presenter.CustConfig.Branch);
+                Presenter.SysConfig.BranchNo = Presenter.CustConfig.Branch.No;
                 ShowData();
             });
             organ.ShowDialog(ParentForm);

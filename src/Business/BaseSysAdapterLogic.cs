@@ -31,6 +31,11 @@ namespace Quanerel.MSG.Business
         /// </summary>
         private DbConfig dbConfig;
 
+        /// <summary>
+        /// 最后一次读入的本机配置(其中选择的网点优先)
+        /// </summary>
+        private SysConfig sysConfig = new SysConfig();
+
         public void InitLocalConfig(ConfigInfo configInfo)
         {
             if (File.Exists(ConfigFile))
@@ -42,6 +47,7 @@ namespace Quanerel.MSG.Business
             {
                 configInfo.SystemConfig = new SysConfig();
             }
+            sysConfig = configInfo.SystemConfig;
         }
 
         public ConfigInfo SetSysConfig()
@@ -142,12 +148,13 @@ namespace Quanerel.MSG.Business
         }
 
         /// <summary>
-        /// 该软件类型的网点：BRANCH_TYPE最大者，同类型中编号最小者(即SelectBranchNo)
+        /// 该软件类型的网点：本机配置中选择的网点(属于该类型时)，否则BRANCH_TYPE最大者，同类型中编号最小者
         /// </summary>
         public Branch GetLocalBranchInfo(string productId)
         {
-            DataTable table = Query(BranchSelect + "branch_type DESC, branch_no LIMIT 1",
-                new NpgsqlParameter("type", (object)productId ?? DBNull.Value));
+            DataTable table = Query(BranchSelect + "branch_no = @no DESC, branch_type DESC, branch_no LIMIT 1",
+                new NpgsqlParameter("type", (object)productId ?? DBNull.Value),
+                new NpgsqlParameter("no", (object)sysConfig.BranchNo ?? DBNull.Value));
             if (table.Rows.Count == 0) return null;
             DataRow row = table.Rows[0];
             return new Branch
@@ -180,7 +187,7 @@ namespace Quanerel.MSG.Business
         }
 
         /// <summary>
-        /// 该软件类型最大的BRANCH_TYPE(没有网点时为null)
+        /// 该软件类型的网点(GetLocalBranchInfo)的BRANCH_TYPE(没有网点时为null)
         /// </summary>
         public string SelectBranchType(string productionType)
         {
@@ -189,7 +196,7 @@ namespace Quanerel.MSG.Business
         }
 
         /// <summary>
-        /// 该软件类型最大BRANCH_TYPE中编号最小的网点编号(没有网点时为null)
+        /// 该软件类型的网点(GetLocalBranchInfo)的编号(没有网点时为null)
         /// </summary>
         public string SelectBranchNo(string productionType)
         {

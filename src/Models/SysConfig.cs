@@ -13,5 +13,10 @@ namespace Quanerel.MSG.Models
         /// 客户软件类型
         /// </summary>
         public string ProductionType { get; set; }
+
+        /// <summary>
+        /// 网点设置页中选择的网点编号(未选时为null，取该类型的默认网点)
+        /// </summary>
+        public string BranchNo { get; set; }
     }
 }

@@ -149,6 +149,8 @@ namespace Quanerel.MSG.Assistant.Tests
                     Assert.IsType(edition, main.Items.Get<WorkItem>(productionType == "1" ? WorkItemNames.MallWorkItemKey : WorkItemNames.CratingWorkItemKey));
                     Assert.Null(main.Items.Get<WorkItem>(productionType == "1" ? WorkItemNames.CratingWorkItemKey : WorkItemNames.MallWorkItemKey));
                     Assert.IsType(layout, main.Workspaces["MainWorkspace"].ActiveSmartPart);
+                    // Each edition hosts the program's service on the configured port.
+                    Assert.True(new System.ServiceModel.ChannelFactory<IMallService>(new System.ServiceModel.BasicHttpBinding(), "http://127.0.0.1:" + port + "/MallService").CreateChannel().Check());
                 }
                 finally
                 {

@@ -94,19 +94,24 @@ namespace Quanerel.MSG.Assistant.Tests
                     sys.SmartParts.Get<DbSettingView>("DbSettingView").ShowDbConfig(db.Config);
                     bottom.MoveTo(nav.DownView);
                     Assert.True(nav.IsEnd);
+                    // 选择网点: the dialog lists the type's branches by number; OK picks the first, 000101
+                    var organ = sys.Items.Get<OrganDialogForm>("OrganDialogForm");
+                    organ.Shown += (s, e) => ((Button)organ.Controls.Find("btnOk", true)[0]).PerformClick();
+                    ((Button)sys.SmartParts.Get<BranchSettingView>("BranchSettingView").Controls.Find("btnOrgan", true)[0]).PerformClick();
                     Assert.True(bottom.Finash());
                 });
-                Assert.Contains("000102", platform.State()["Branches"].ToString());
+                Assert.Contains("000101", platform.State()["Branches"].ToString());
             }
 
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Null(root.State["CloseMainForm"]);
-            Assert.Equal("000102", config.CustomerConfig.Branch.No);
+            Assert.Equal("000101", config.CustomerConfig.Branch.No);
             Assert.Equal("1", config.CustomerConfig.Customer.ProductionType);
             Assert.True(config.HasConfig);
             var saved = new BaseSysAdapterLogic().SetSysConfig();
             Assert.True(saved.HasConfig);
             Assert.Equal(port, saved.SystemConfig.ServiceConfig.Port);
+            Assert.Equal("000101", saved.CustomerConfig.Branch.No);
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using Quanerel.MSG.Assistant.Services;
+using Quanerel.MSG.Implements;
+using Quanerel.MSG.Models;
 
 namespace Quanerel.MSG.Assistant.UI.Crating
 {
@@ -13,6 +16,15 @@ namespace Quanerel.MSG.Assistant.UI.Crating
         {
             base.OnRunStarted();
             AddViews();
+        }
+
+        /// <summary>
+        /// 与商城版相同，注册通讯助手的服务(由初始化界面启动)
+        /// </summary>
+        protected override void InitializeServices()
+        {
+            base.InitializeServices();
+            RootWorkItem.Services.Get<IServiceRegister>().Register(typeof(MallService), (ConfigInfo)RootWorkItem.State["ConfigInfo"], RootWorkItem);
         }
 
         /// <summary>
