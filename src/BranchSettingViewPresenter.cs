@@ -32,8 +32,7 @@ namespace Quanerel.MSG.Assistant
 
         #region 状态属性
         /// <summary>
-        /// Reads from the parent work item's "ConfigInfo" but writes to a separate "CustConfig"
-        /// state key, so a value set here is not read back by this getter.
+        /// The CustomerConfig of the parent work item's "ConfigInfo"; a value set here replaces it there.
         /// </summary>
         public CustomerConfig CustConfig
         {
@@ -44,7 +43,7 @@ namespace Quanerel.MSG.Assistant
             }
             set
             {
-                this.WorkItem.Parent.State["CustConfig"] = value;
+                ((ConfigInfo)this.WorkItem.Parent.State["ConfigInfo"]).CustomerConfig = value;
             }
         }
         public SysConfig SysConfig

@@ -129,8 +129,7 @@ namespace Quanerel.MSG.Assistant
             {
                 if (array != null)
                 {
-                    // Duplicates are checked only against the lines read at init. The cached array
-                    // is not updated after this append.
+                    // Duplicates are checked against the lines read at init and those appended since.
                     if (!array.Contains(str))
                     {
                         string filePath = Environment.CurrentDirectory;
@@ -140,6 +139,7 @@ namespace Quanerel.MSG.Assistant
                         // back.
                         sw = new StreamWriter(txtFilePath, true, Encoding.Default);
                         sw.WriteLine(str);
+                        array = array.Concat(new[] { str }).ToArray();
                     }
                 }
             }

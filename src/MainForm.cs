@@ -207,6 +207,8 @@ namespace Quanerel.MSG.Assistant
 
             this.StatePanel.Visible = true;
             this.StatePanel.Controls.Add(this.stateTool);
+            this.stateTool.ResumeLayout(false);
+            this.stateTool.PerformLayout();
             Control.CheckForIllegalCrossThreadCalls = false;
 
         }
@@ -391,21 +393,19 @@ namespace Quanerel.MSG.Assistant
             bool result = false;
             while (fromStatus)
             {
-                // Unlike the other two loops, this one writes to its own fields directly rather
-                // than using the tsib and tssl parameters.
+                // Unlike the other two loops, this one sets its own picture field rather than tsib;
+                // the text goes through setLabelText on the UI thread, as in the other two.
                 if (presenterAction())
                 {
                     this.tsibServiceCheck.PicImage = global::Quanerel.MSG.Assistant.Properties.Resources.ico_SUCCESS;
-                    this.tsibTextServiceCheck.Text = "服务运行正常!";
-                    this.tsibTextServiceCheck.ForeColor = Color.Green;
+                    setLabelText(tssl, Color.Green, "服务运行正常!");
                     // AppData.IsDuplexWorking mirrors the last service check.
                     AppData.IsDuplexWorking = true;
                 }
                 else
                 {
                     this.tsibServiceCheck.PicImage = global::Quanerel.MSG.Assistant.Properties.Resources.ico_FAIL;
-                    this.tsibTextServiceCheck.Text = "服务运行失败，10秒后重启!";
-                    this.tsibTextServiceCheck.ForeColor = Color.Red;
+                    setLabelText(tssl, Color.Red, "服务运行失败，10秒后重启!");
                     AppData.IsDuplexWorking = false;
                 }
                 Thread.Sleep(10 * 1000);// 每10秒钟检测一次连接
@@ -648,7 +648,8 @@ namespace Quanerel.MSG.Assistant
             if (UI.Controls.MessageBoxEx.Show("关闭云启通讯助手，数据将不能同步到云启微信平台！是否确认关闭?", "云启通讯助手", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 // Environment.Exit ends the process at once, so OnClosing and its prompt do not
-                // run for the tray Exit item.
+                // run for the tray Exit item; Exit() logs out and stops the checks first.
+                Exit();
                 Environment.Exit(0);
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -185,7 +186,54 @@ namespace Quanerel.MSG.Assistant.Tests
                 Assert.True((bool)done);
                 Assert.Equal(250, platform.State()["Members"]["1001"].Count());
                 Assert.Equal(3, platform.Output.Split('\n').Count(l => l.Contains("fans/import") && l.Contains("-> True")));
+
+                // OK again, in the dialog as the settings page shows it: no follower is left, so the
+                // message is shown and the dialog closed on the view's thread.
+                var onViewThread = new List<bool>();
+                Assert.Equal(DialogResult.Cancel, RunImport(view, onViewThread, () => false));
+                Assert.Equal(new[] { true, true }, onViewThread);
+                // The platform is gone: the failed import is shown in the view.
+                platform.Stop();
+                Control total = view.Controls.Find("lbl_Total", true)[0];
+                Assert.Equal(DialogResult.Cancel, RunImport(view, onViewThread, () => total.Text.StartsWith("导入失败")));
             }
+        }
+
+        /// <summary>
+        /// Shows the fans view modally and clicks OK; a timer on the view's thread answers each
+        /// message box with Yes (noting whether the box is on that thread) and closes the view once
+        /// done() holds (Abort after 30 s).
+        /// </summary>
+        private static DialogResult RunImport(Form view, List<bool> onViewThread, Func<bool> done)
+        {
+            var answered = new HashSet<Form>();
+            bool clicked = false;
+            int ticks = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !answered.Contains(f));
+                if (box != null)
+                {
+                    answered.Add(box);
+                    onViewThread.Add(!box.InvokeRequired);
+                    box.Invoke(new Action(() => box.DialogResult = DialogResult.Yes));
+                }
+                else if (!clicked)
+                {
+                    clicked = true;
+                    // Clicked outside this tick, whose timer stays off while its handler runs.
+                    view.BeginInvoke(new Action(((Button)view.Controls.Find("btnOk", true)[0]).PerformClick));
+                }
+                else if (done())
+                    view.Close();
+                else if (++ticks == 600)
+                    view.DialogResult = DialogResult.Abort;
+            };
+            timer.Start();
+            DialogResult result = view.ShowDialog();
+            timer.Dispose();
+            return result;
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Newtonsoft.Json.Linq;
@@ -96,6 +97,29 @@ namespace Quanerel.MSG.Assistant.Tests
                     register.ServiceStop(root);
                 }
             }
+        }
+
+        [Fact]
+        public void ServiceCheckShowsItsResultOnTheWindowsThread()
+        {
+            var form = BuildRoot().Items.AddNew<MainForm>("Shell");
+            IntPtr handle = form.Handle;
+            FieldInfo running = typeof(MainForm).GetField("fromStatus", BindingFlags.NonPublic | BindingFlags.Instance);
+            var label = (ToolStripStatusLabel)typeof(MainForm).GetField("tsibTextServiceCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Thread setBy = null;
+            label.TextChanged += (s, e) => setBy = Thread.CurrentThread;
+            // One round of the loop that OnLoad starts: the check passes and ends the loop.
+            Func<bool> check = () => { running.SetValue(form, false); return true; };
+            typeof(MainForm).GetMethod("DoAsyncServiceCheckMethod", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { check, typeof(MainForm).GetField("tsibServiceCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), label });
+            for (int i = 0; i < 100 && setBy == null; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.Same(Thread.CurrentThread, setBy);
+            Assert.Equal("服务运行正常!", label.Text);
+            form.Dispose();
         }
 
         [Fact]

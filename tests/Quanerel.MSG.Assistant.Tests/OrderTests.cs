@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Newtonsoft.Json.Linq;
 using Quanerel.MSG.Assistant.Services;
@@ -197,6 +198,33 @@ namespace Quanerel.MSG.Assistant.Tests
             Assert.True(presenter.PrintAgain(new List<string> { sheetNo }, out msg));
             for (int i = 0; i < 50 && store.Printed.Length == length; i++) Thread.Sleep(100);
             Assert.Equal(2, store.Printed.Split(new[] { "单号：" + sheetNo }, StringSplitOptions.None).Length - 1);
+
+            // The printer can't be written (its path is a folder): the reprint is reported as failed.
+            // (The message box opens on a pool thread; under Mono it would leave that thread a WinForms
+            // context, which stalls later web requests run there.)
+            string printer = Path.Combine(store.Dir, "Print", "printer.txt");
+            string kept = store.Printed;
+            File.Delete(printer);
+            Directory.CreateDirectory(printer);
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                Assert.True(presenter.PrintAgain(new List<string> { sheetNo }, out msg));
+                Form box = null;
+                for (int i = 0; i < 100 && box == null; i++)
+                {
+                    Thread.Sleep(100);
+                    box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                }
+                Assert.NotNull(box);
+                box.Invoke(new Action(box.Close));
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                Directory.Delete(printer);
+                File.WriteAllText(printer, kept);
+            }
         }
 
         [Fact]
@@ -261,6 +289,26 @@ namespace Quanerel.MSG.Assistant.Tests
             // The view moves the watermark to the text of the last CreateDate (whole seconds).
             DateTime.TryParse(news.Rows[news.Rows.Count - 1]["CreateDate"].ToString(), out watermark);
             Assert.Equal(0, presenter.QueryBySheetCreateDate(watermark).Tables[0].Rows.Count);
+
+            // The page polls while it is shown (the notifier announces the orders), and no more once it is disposed.
+            var page = store.Mall.SmartParts.AddNew<OrderView>("PolledOrderView");
+            var notifier = store.Mall.Items.AddNew<TaskNotifier>("TaskNotifier");
+            using (var host = new Form())
+            {
+                host.Controls.Add(page);
+                host.Show();
+                Assert.True(Pump(6000, () => notifier.Visible));
+                page.Dispose();
+                notifier.Hide();
+                Assert.False(Pump(6000, () => notifier.Visible));
+            }
+        }
+
+        private static bool Pump(int milliseconds, Func<bool> until)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(milliseconds); DateTime.Now < end && !until(); Thread.Sleep(50))
+                Application.DoEvents();
+            return until();
         }
     }
 }

@@ -183,6 +183,10 @@ namespace Quanerel.MSG.Assistant.Tests
                 Assert.Null(branch.Check());
                 Assert.Equal("000201", config.CustomerConfig.Branch.No);
                 Assert.Equal(1002, config.CustomerConfig.Customer.CustId);
+                // Back to a type without branches: the earlier customer is not kept.
+                welcome.ChooseProductionType("2");
+                Assert.NotNull(branch.Check());
+                Assert.Null(config.CustomerConfig.Customer);
             });
         }
 

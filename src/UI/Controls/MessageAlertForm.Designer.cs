@@ -18,6 +18,10 @@ namespace Quanerel.MSG.Assistant.UI.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -23,6 +23,9 @@ namespace Quanerel.MSG.Assistant.UI.Controls
 
             control.Dock = DockStyle.Fill;
             this.Controls.Add(control);
+            // The control fills the alert, so hovering it pauses the fade as hovering the form does.
+            control.MouseEnter += new EventHandler(MessageAlertForm_MouseEnter);
+            control.MouseLeave += new EventHandler(MessageAlertForm_MouseLeave);
         }
 
         public MessageAlertForm(String title, String content)

@@ -637,6 +637,11 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 {
                     components.Dispose();
                 }
+                if (disposing)
+                {
+                    timer.Dispose();
+                    timer1.Dispose();
+                }
                 base.Dispose(disposing);
             }
 

@@ -98,9 +98,18 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                 Func<string, bool> doSomgthingDelegate = DoInput;
                 // The import runs on a thread-pool thread through BeginInvoke, so every UI update
                 // in DoInput has to go through setLabelText or setTextBox.
+                // A failed import (already logged by DoInput) is shown in lbl_Total, not rethrown on
+                // the worker thread.
                 IAsyncResult result = doSomgthingDelegate.BeginInvoke(next_openId, delegate(IAsyncResult aresult)
                 {
-                    bool isdo = doSomgthingDelegate.EndInvoke(aresult);
+                    try
+                    {
+                        bool isdo = doSomgthingDelegate.EndInvoke(aresult);
+                    }
+                    catch (Exception ex)
+                    {
+                        setLabelText(lbl_Total, "导入失败：" + ex.Message);
+                    }
                 }, null);
 
             }
@@ -117,6 +126,8 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                 JToken total = jo.SelectToken("total");
                 JToken count = jo.SelectToken("count");
                 JToken next_openid = jo.SelectToken("next_openid");
+                // An error reply has neither field; its text is the import's error.
+                if (count == null || next_openid == null) throw new Exception(json);
 
                 // The cursor is saved before the batches are sent, so a failure partway through
                 // still moves it forward.
@@ -214,15 +225,18 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                 }
                 else
                 {
-                    MessageBoxEx.Show("不存在可导入数据!", "通讯助手", MessageBoxButtons.OK);
-                    this.Close();
+                    // Shown and closed on the form's thread, as DoInput runs on a worker thread.
+                    this.Invoke(new Action(() =>
+                    {
+                        MessageBoxEx.Show("不存在可导入数据!", "通讯助手", MessageBoxButtons.OK);
+                        this.Close();
+                    }));
                 }
             }
             catch (Exception ex)
             {
                 log.Error(ex);
-                // Rethrown after logging; since this runs inside EndInvoke on the callback thread,
-                // it does not reach the UI thread.
+                // Rethrown after logging; EndInvoke in btnOk_Click's callback catches it and shows it.
                 throw ex;
             }
             return re;

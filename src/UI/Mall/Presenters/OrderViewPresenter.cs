@@ -451,8 +451,10 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                     doSomgthingDelegate.BeginInvoke(ds2, dr, MaCode, amt, ar =>
                      {
                          // EndInvoke rethrows any exception from PrintOrder on that worker thread,
-                         // where the surrounding catch does not apply.
-                         bool result = doSomgthingDelegate.EndInvoke(ar);
+                         // where the surrounding catch does not apply, so it is reported here as a failed print.
+                         bool result;
+                         try { result = doSomgthingDelegate.EndInvoke(ar); }
+                         catch (Exception) { result = false; }
                          if (!result)
                          {
                              MessageBox.Show("打印失败!");

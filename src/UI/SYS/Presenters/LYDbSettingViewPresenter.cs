@@ -103,8 +103,8 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
             {
                 if (array != null)
                 {
-                    // Compared only with the snapshot from InitAutoCompleteCustomSource, so
-                    // repeated values in one session can be appended more than once.
+                    // Compared with the snapshot from InitAutoCompleteCustomSource and the values
+                    // appended since, so a value is appended once.
                     if (!array.Contains(str))
                     {
                         string filePath = Environment.CurrentDirectory;
@@ -112,6 +112,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
                         string txtFilePath = Path.Combine(txtPath, "Remind.txt");
                         sw = new StreamWriter(txtFilePath, true, Encoding.Default);
                         sw.WriteLine(str);
+                        array = array.Concat(new[] { str }).ToArray();
                     }
                 }
             }
