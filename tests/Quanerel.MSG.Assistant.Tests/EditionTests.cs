@@ -192,8 +192,8 @@ namespace Quanerel.MSG.Assistant.Tests
                 var onViewThread = new List<bool>();
                 Assert.Equal(DialogResult.Cancel, RunImport(view, onViewThread, () => false));
                 Assert.Equal(new[] { true, true }, onViewThread);
-                // The platform is gone: the failed import is shown in the view.
-                platform.Stop();
+                // The platform doesn't know the customer: the failed import is shown in the view.
+                config.CustomerConfig.Customer.CustId = 9999;
                 Control total = view.Controls.Find("lbl_Total", true)[0];
                 Assert.Equal(DialogResult.Cancel, RunImport(view, onViewThread, () => total.Text.StartsWith("导入失败")));
             }
