@@ -97,7 +97,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS
 
                 Func<string, bool> doSomgthingDelegate = DoInput;
                 // The import runs on a thread-pool thread through BeginInvoke, so every UI update
-                // in DoInput has to go through setLabelText or setTextBox.
+                // in DoInput has to go through setLabelText, setTextBox or Invoke.
                 // A failed import (already logged by DoInput) is shown in lbl_Total, not rethrown on
                 // the worker thread.
                 IAsyncResult result = doSomgthingDelegate.BeginInvoke(next_openId, delegate(IAsyncResult aresult)
