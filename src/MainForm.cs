@@ -270,10 +270,10 @@ namespace Quanerel.MSG.Assistant
         {
             // EndInvoke in the callback completes the asynchronous delegate call. The returned
             // value is not used.
-            Func<Func<bool>, Assistant.UI.Controls.ToolStripImageBoxEx, ToolStripStatusLabel, bool> doSomgthingDelegate = DoAsyncDBConnCheck;
-            IAsyncResult result = doSomgthingDelegate.BeginInvoke(func, tsib, tssl, aresult =>
+            Func<Func<bool>, Assistant.UI.Controls.ToolStripImageBoxEx, ToolStripStatusLabel, bool> checkLoop = DoAsyncDBConnCheck;
+            checkLoop.BeginInvoke(func, tsib, tssl, aresult =>
             {
-                bool resultDelegate = doSomgthingDelegate.EndInvoke(aresult);
+                checkLoop.EndInvoke(aresult);
             },
             null);
 
@@ -287,10 +287,10 @@ namespace Quanerel.MSG.Assistant
         /// <param name="tssl"></param>
         protected void DoAsyncIntenetCheckMethod(Func<bool> func, UI.Controls.ToolStripImageBoxEx tsib, ToolStripStatusLabel tssl)
         {
-            Func<Func<bool>, Assistant.UI.Controls.ToolStripImageBoxEx, ToolStripStatusLabel, bool> doSomgthingDelegate = DoAsyncIntenetCheck;
-            IAsyncResult result = doSomgthingDelegate.BeginInvoke(func, tsib, tssl, aresult =>
+            Func<Func<bool>, Assistant.UI.Controls.ToolStripImageBoxEx, ToolStripStatusLabel, bool> checkLoop = DoAsyncIntenetCheck;
+            checkLoop.BeginInvoke(func, tsib, tssl, aresult =>
             {
-                bool resultDelegate = doSomgthingDelegate.EndInvoke(aresult);
+                checkLoop.EndInvoke(aresult);
             },
             null);
 
@@ -305,10 +305,10 @@ namespace Quanerel.MSG.Assistant
         /// <param name="tssl"></param>
         protected void DoAsyncServiceCheckMethod(Func<bool> func, UI.Controls.ToolStripImageBoxEx tsib, ToolStripStatusLabel tssl)
         {
-            Func<Func<bool>, Assistant.UI.Controls.ToolStripImageBoxEx, ToolStripStatusLabel, bool> doSomgthingDelegate = DoAsyncServiceCheck;
-            IAsyncResult result = doSomgthingDelegate.BeginInvoke(func, tsib, tssl, aresult =>
+            Func<Func<bool>, Assistant.UI.Controls.ToolStripImageBoxEx, ToolStripStatusLabel, bool> checkLoop = DoAsyncServiceCheck;
+            checkLoop.BeginInvoke(func, tsib, tssl, aresult =>
             {
-                bool resultDelegate = doSomgthingDelegate.EndInvoke(aresult);
+                checkLoop.EndInvoke(aresult);
             },
             null);
 
@@ -322,9 +322,7 @@ namespace Quanerel.MSG.Assistant
         /// <returns></returns>
         private bool DoAsyncDBConnCheck(Func<bool> presenterAction, UI.Controls.ToolStripImageBoxEx tsib, ToolStripStatusLabel tssl)
         {
-            bool result = false;
-            // Runs until fromStatus is cleared. The return value is always false because result is
-            // never assigned.
+            // Runs until fromStatus is cleared. The return value is always false.
             while (fromStatus)
             {
                 // The outcome sets AppData.IsDBConnected, which other code may read.
@@ -345,7 +343,7 @@ namespace Quanerel.MSG.Assistant
                 // Sleeps 30 seconds, so a lost connection can take up to 30 seconds to show.
                 Thread.Sleep(30 * 1000);// 每半分钟检测一次连接
             }
-            return result;
+            return false;
 
         }
 
@@ -357,7 +355,6 @@ namespace Quanerel.MSG.Assistant
 
         private bool DoAsyncIntenetCheck(Func<bool> presenterAction, UI.Controls.ToolStripImageBoxEx tsib, ToolStripStatusLabel tssl)
         {
-            bool result = false;
             while (fromStatus)
             {
                 if (presenterAction())
@@ -378,7 +375,7 @@ namespace Quanerel.MSG.Assistant
                 // Checks every 10 seconds.
                 Thread.Sleep(10 * 1000);// 每10秒钟检测一次连接
             }
-            return result;
+            return false;
 
         }
 
@@ -390,7 +387,6 @@ namespace Quanerel.MSG.Assistant
         /// <returns></returns>
         private bool DoAsyncServiceCheck(Func<bool> presenterAction, UI.Controls.ToolStripImageBoxEx tsib, ToolStripStatusLabel tssl)
         {
-            bool result = false;
             while (fromStatus)
             {
                 // Unlike the other two loops, this one sets its own picture field rather than tsib;
@@ -410,7 +406,7 @@ namespace Quanerel.MSG.Assistant
                 }
                 Thread.Sleep(10 * 1000);// 每10秒钟检测一次连接
             }
-            return result;
+            return false;
         }
         /// <summary>
         /// 获取微广告
@@ -456,7 +452,6 @@ namespace Quanerel.MSG.Assistant
                 queryTimerIsBusy = true;
                 if (AppData.PollQuerys.Count > 0)
                 {
-                    var wxResult = new WXPayResult();
                     WeChatLogic weLogic = ObjectBuilderFactory.Get<WeChatLogic>();
                     // Iterates over a copy, so the list itself can be changed while the requests
                     // run.
@@ -474,7 +469,7 @@ namespace Quanerel.MSG.Assistant
                          };
                         // One request per pending item per pass. A successful result marks the
                         // item as finished.
-                        wxResult = weLogic.SelectOrderStatus_wx(req);
+                        var wxResult = weLogic.SelectOrderStatus_wx(req);
                         if (wxResult.resultBool)
                         {
                             item.IsOver = true;
@@ -678,7 +673,7 @@ namespace Quanerel.MSG.Assistant
         }
         System.Windows.Forms.DialogResult IMainView.ShowDialog()
         {
-            return ((System.Windows.Forms.Form)(this)).ShowDialog();
+            return this.ShowDialog();
         }
         System.Windows.Forms.DialogResult IMainView.ShowDialog(IWin32Window owner)
         {

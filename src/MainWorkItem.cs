@@ -70,8 +70,8 @@ namespace Quanerel.MSG.Assistant
                 else
                 {
                     //Internet连接检测
-                    var serverEAreal = System.Configuration.ConfigurationManager.AppSettings["ServerArea"];
-                    dbcheck = bsa.IntenetCheck(serverEAreal);
+                    var serverArea = System.Configuration.ConfigurationManager.AppSettings["ServerArea"];
+                    dbcheck = bsa.IntenetCheck(serverArea);
                     if (!dbcheck)
                     {
                         msg = "请检测您的网络连接";
@@ -80,9 +80,7 @@ namespace Quanerel.MSG.Assistant
 
                 if (dbcheck)
                 {
-                    ConfigInfo cfInfo = new ConfigInfo();
-                    cfInfo = bsa.SetSysConfig();
-                    State["ConfigInfo"] = cfInfo;
+                    State["ConfigInfo"] = bsa.SetSysConfig();
                 }
                 else
                 {
@@ -90,9 +88,7 @@ namespace Quanerel.MSG.Assistant
                     // the dialog invokes it.
                     Action<object> action = obj =>
                         {
-                            ConfigInfo cfInfo = new ConfigInfo();
-                            cfInfo = bsa.SetSysConfig();
-                            State["ConfigInfo"] = cfInfo;
+                            State["ConfigInfo"] = bsa.SetSysConfig();
                         };
                     // Reuses a registered dialog, otherwise creates and registers one.
                     var tryReconFM = this.Services.Get<TryReconnectFrom>();
@@ -104,9 +100,7 @@ namespace Quanerel.MSG.Assistant
             }
             else
             {
-                ConfigInfo cfInfo = new ConfigInfo();
-                cfInfo = bsa.SetSysConfig();
-                State["ConfigInfo"] = cfInfo;
+                State["ConfigInfo"] = bsa.SetSysConfig();
             }
         }
         private void AddServices()
