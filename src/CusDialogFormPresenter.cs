@@ -15,7 +15,7 @@ namespace Quanerel.MSG.Assistant
         /// InvalidCastException.
         /// </summary>
         public CustomerConfig CustConfig {
-            get { { return (CustomerConfig)this.WorkItem.Parent.State["CustConfig"]; } }
+            get { return (CustomerConfig)this.WorkItem.Parent.State["CustConfig"]; }
         }
         IBaseSysAdapterLogic bsa;
         /// <summary>

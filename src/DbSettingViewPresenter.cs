@@ -28,7 +28,7 @@ namespace Quanerel.MSG.Assistant
             }
         }
 
-        public CustomerConfig ConfigInfo
+        public CustomerConfig CustomerConfig
         {
             get
             {
@@ -50,8 +50,7 @@ namespace Quanerel.MSG.Assistant
         {
             // BaseSysAdapterService is injected by CAB when the presenter is built, and it is null
             // before that.
-            var flag = BaseSysAdapterService.TestDbConnection(SysConfig.DbConfig);
-            return flag;
+            return BaseSysAdapterService.TestDbConnection(SysConfig.DbConfig);
         }
 
         //获取所有的数据库
@@ -111,8 +110,7 @@ namespace Quanerel.MSG.Assistant
                 {
                     FileHelper.CreateFile(txtFilePath);
                 }
-                string[] rtn = FileHelper.ReadAllLines(txtFilePath);
-                return rtn;
+                return FileHelper.ReadAllLines(txtFilePath);
 
             }
             catch (Exception ex)

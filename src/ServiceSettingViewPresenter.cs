@@ -47,18 +47,16 @@ namespace Quanerel.MSG.Assistant
 
         public bool TestServiceInUse(int port)
         {
-            var isServiceInUse = TestProtInUseModel1(port);
-            return isServiceInUse;
+            return TestPortInUse(port);
         }
 
-        private bool TestProtInUseModel1(int port)
+        private bool TestPortInUse(int port)
         {
             bool isServiceInUse = false;
             // Only active TCP listeners are checked. UDP sockets and connections that are not
             // listening are ignored.
-            IPGlobalProperties IPGlobalProperties = IPGlobalProperties.GetIPGlobalProperties();
-            IPEndPoint[] IpEndPoints = IPGlobalProperties.GetActiveTcpListeners();
-            foreach (var ipEndPoint in IpEndPoints)
+            IPEndPoint[] listeners = IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners();
+            foreach (var ipEndPoint in listeners)
             {
                 if (ipEndPoint.Port == port)
                 {

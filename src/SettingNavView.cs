@@ -25,7 +25,7 @@ namespace Quanerel.MSG.Assistant
             set
             {
                 _presenter = value;
-                (_presenter as SettingNavViewPresenter).View = this;
+                _presenter.View = this;
             }
         }
 

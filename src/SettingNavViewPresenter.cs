@@ -64,7 +64,7 @@ namespace Quanerel.MSG.Assistant
            // gives null, which falls back to a validator that always passes.
            IValidator validator = (IValidator)base.WorkItem.Workspaces["RightWorkspace"].ActiveSmartPart;
            if (validator == null)
-               validator = new EmptValidator();
+               validator = new EmptyValidator();
             return validator;
         }
 
@@ -116,18 +116,18 @@ namespace Quanerel.MSG.Assistant
         /// <summary>
         /// 设置完成按钮是否可用
         /// </summary>
-        /// <param name="trues">true可用false不可用</param>
-        public void SetImag(bool trues)
+        /// <param name="enabled">true可用false不可用</param>
+        public void SetImag(bool enabled)
         {
             // "BottomView" is the key SysWorkItem registers the bottom bar under.
             var view = WorkItem.SmartParts.Get<IBottomView>("BottomView");
-            view.SetFinashBtn(trues);
+            view.SetFinashBtn(enabled);
         }
 
         /// <summary>
         /// 判断校验
         /// </summary>
-        private class EmptValidator : IValidator
+        private class EmptyValidator : IValidator
         {
             public bool Validate()
             {
