@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Quanerel.MSG.Assistant.UI.Controls;
 
 
 namespace Quanerel.MSG.Assistant.UI.Controls

@@ -232,10 +232,10 @@ namespace Quanerel.MSG.Assistant.WinForm.UI.Controls.FormEx
         /// </summary>
         private static Color GetColor(Color colorBase, int a, int r, int g, int b)
         {
-            int cA = (int)colorBase.A;
-            int cR = (int)colorBase.R;
-            int cG = (int)colorBase.G;
-            int cB = (int)colorBase.B;
+            int cA = colorBase.A;
+            int cR = colorBase.R;
+            int cG = colorBase.G;
+            int cB = colorBase.B;
             if (a + cA > 255)
             {
                 a = 255;
