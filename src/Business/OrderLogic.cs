@@ -17,10 +17,10 @@ namespace Quanerel.MSG.Business
         {
             foreach (string sheetNo in sheetNos)
             {
-                var dics = new Dictionary<string, object>();
-                dics.Add("SheetNo", sheetNo.Trim());
-                dics.Add("Status", 9);
-                if (!new MallLogic().UdateOrderToPF(dics))
+                var order = new Dictionary<string, object>();
+                order.Add("SheetNo", sheetNo.Trim());
+                order.Add("Status", 9);
+                if (!new MallLogic().UdateOrderToPF(order))
                 {
                     return false;
                 }

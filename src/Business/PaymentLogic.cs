@@ -21,11 +21,11 @@ namespace Quanerel.MSG.Business
             {
                 return false;
             }
-            Dictionary<string, object> dics = new Dictionary<string, object>();
-            dics.Add("SheetNo", context.SheetNo.Trim());
-            dics.Add("Status", 2);
-            dics.Add("PayFlag", 1);
-            return OrderLogic.UdateOrderToPF(dics);
+            Dictionary<string, object> order = new Dictionary<string, object>();
+            order.Add("SheetNo", context.SheetNo.Trim());
+            order.Add("Status", 2);
+            order.Add("PayFlag", 1);
+            return OrderLogic.UdateOrderToPF(order);
         }
     }
 }

@@ -46,14 +46,13 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 RootWorkItem.State["CloseMainForm"] = true;//取消操作，则直接关闭程序
             }
             IBaseSysAdapterLogic logic;
-            ConfigInfo mCI;
+            ConfigInfo configInfo;
             try
             {
                 logic = Services.Get<IBaseSysAdapterLogic>();
-                mCI = new ConfigInfo();
-                mCI = logic.AgainSysConfig(this.ConfigInfo);//重新下载参数
-                State["ConfigInfo"] = mCI;
-                ServicesConfig.StoryData.Add("ConfigInfo", mCI);
+                configInfo = logic.AgainSysConfig(this.ConfigInfo);//重新下载参数
+                State["ConfigInfo"] = configInfo;
+                ServicesConfig.StoryData.Add("ConfigInfo", configInfo);
             }
             catch (Exception)
             {
@@ -61,13 +60,13 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 Environment.Exit(0);
             }
 
-            IWorkspace workspace = Workspaces["MainWorkspace"];
+            IWorkspace mainWorkspace = Workspaces["MainWorkspace"];
             LayoutView layoutView = this.SmartParts.AddNew<LayoutView>("MallLayoutView");
-            workspace.Show(layoutView);
+            mainWorkspace.Show(layoutView);
 
-            IWorkspace workspace1 = Workspaces["LeftWorkspace"];
+            IWorkspace leftWorkspace = Workspaces["LeftWorkspace"];
             NavView nav = this.SmartParts.AddNew<NavView>("NavView");
-            workspace1.Show(nav);
+            leftWorkspace.Show(nav);
         }
         private void AddServices()
         {

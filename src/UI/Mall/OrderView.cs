@@ -28,13 +28,13 @@ namespace Quanerel.MSG.Assistant.UI.Mall
 
             // Both timers fire every 5000 ms, which is 5 seconds, on the UI thread. The first one
             // watches unhandled and new orders, and the second records timed-out payments.
-            timer = new Timer();
-            timer.Tick += new EventHandler(timer_Tick);
-            timer.Interval = 5000;
+            orderCheckTimer = new Timer();
+            orderCheckTimer.Tick += new EventHandler(orderCheckTimer_Tick);
+            orderCheckTimer.Interval = 5000;
 
-            timer1 = new Timer();
-            timer1.Tick += new EventHandler(timer1_Tick);
-            timer1.Interval = 5000;
+            payTimeoutTimer = new Timer();
+            payTimeoutTimer.Tick += new EventHandler(payTimeoutTimer_Tick);
+            payTimeoutTimer.Interval = 5000;
         }
 
         /// <summary>
@@ -47,8 +47,8 @@ namespace Quanerel.MSG.Assistant.UI.Mall
             Init();
             SearchOrders();
 
-            timer.Start();
-            timer1.Start();
+            orderCheckTimer.Start();
+            payTimeoutTimer.Start();
 
         }
 
@@ -208,7 +208,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall
             /// </summary>
             /// <param name="sender"></param>
             /// <param name="e"></param>
-            private void timer_Tick(object sender, EventArgs e)
+            private void orderCheckTimer_Tick(object sender, EventArgs e)
             {
                
                 // A failed poll is swallowed so the timer keeps ticking and tries again in 5
@@ -219,28 +219,28 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                     int sheetCount = Presenter.GetNoDealSheetCount();
                     if (sheetCount > 0)
                     {
-                        string str = string.Format("您有【{0}】条未处理订单，请及时处理。", sheetCount);
+                        string message = string.Format("您有【{0}】条未处理订单，请及时处理。", sheetCount);
                         // The notifier is looked up by name in the WorkItem. Its callback brings
                         // the main window forward and refreshes the grid so the unhandled orders
                         // become visible.
                         ITaskNotifier taskNotifier = (ITaskNotifier)Presenter.WorkItem.Items.Get<Form>("TaskNotifier");
-                        taskNotifier.Show(str, "", new Action<string>((context=>
+                        taskNotifier.Show(message, "", context =>
                         {
                             Presenter.OpenMain();
                             SearchOrders();
-                        })));
+                        });
 
                     }
 
                     // Asks for orders created after the watermark; any row here means new orders
                     // have arrived since the last tick.
-                    DataSet dset = Presenter.QueryBySheetCreateDate(CuurOrderDate);
+                    DataSet dset = Presenter.QueryBySheetCreateDate(lastOrderCreateDate);
                     if (dset != null && dset.Tables[0].Rows.Count > 0)
                     {
                         // Moves the shared watermark to the CreateDate of the last returned row,
                         // so the orders already announced are not queried and chimed again on the
                         // next tick.
-                        DateTime.TryParse(dset.Tables[0].Rows[dset.Tables[0].Rows.Count - 1]["CreateDate"].ToString(), out CuurOrderDate);
+                        DateTime.TryParse(dset.Tables[0].Rows[dset.Tables[0].Rows.Count - 1]["CreateDate"].ToString(), out lastOrderCreateDate);
                         PlayClock();
                     }
                 }
@@ -252,27 +252,27 @@ namespace Quanerel.MSG.Assistant.UI.Mall
             {
                 // SoundPlayer.Play plays once without blocking the UI thread. If a new order
                 // arrives while the sound is still playing, the sound restarts.
-                sp.Play();//只播放一次文件
+                newOrderSound.Play();//只播放一次文件
             }
             /// <summary>
             /// Static, so every OrderView instance shares one watermark. It starts at the moment
             /// the type is first used, so only orders created after that moment play the new-order
             /// sound.
             /// </summary>
-            private static DateTime CuurOrderDate = DateTime.Now;
+            private static DateTime lastOrderCreateDate = DateTime.Now;
 
             /// <summary>
             /// Static, so the sound resource is loaded once and shared by all instances.
             /// </summary>
-            private static System.Media.SoundPlayer sp = new System.Media.SoundPlayer(Properties.Resources.NewOrderSound);
+            private static System.Media.SoundPlayer newOrderSound = new System.Media.SoundPlayer(Properties.Resources.NewOrderSound);
 
 
-            private void timer1_Tick(object sender, EventArgs e)
+            private void payTimeoutTimer_Tick(object sender, EventArgs e)
             {
                 // Automatic recording of timed-out online payments runs only when the local
                 // setting StartAuto is exactly "1"; any other value makes this tick do nothing.
-                string str = Convert.ToString(Quanerel.MSG.Common.Data.LocalDataStory.Select("StartAuto"));
-                if (str == "1")
+                string startAuto = Convert.ToString(Quanerel.MSG.Common.Data.LocalDataStory.Select("StartAuto"));
+                if (startAuto == "1")
                 {
                     int seconds = Convert.ToInt32(Quanerel.MSG.Common.Data.LocalDataStory.Select("TimeOutUse"));
                     // A stored timeout of 0, which Convert.ToInt32 also returns for a null
@@ -283,13 +283,12 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                     }
                     DataSet dset = Presenter.QueryOnliepaymentFlow(seconds);
                     string wxsheetno;
-                    bool isinsert;
                     // Each returned wxsheetno gets a pay flow inserted. The boolean result is not
                     // checked, so a failed insert is not retried by this loop.
                     foreach (DataRow dr in dset.Tables[0].Rows)
                     {
                         wxsheetno = dr["wxsheetno"].ToString();
-                        isinsert = Presenter.InsertPayFlow(wxsheetno);
+                        Presenter.InsertPayFlow(wxsheetno);
                     }
                 }
             }
@@ -361,7 +360,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall
 
                 if(MessageBoxEx.Show("您已选择【" + drs.Length + "】条订单，确定要作废吗？","",MessageBoxButtons.OKCancel)!=DialogResult.OK){
                     return;
-                };
+                }
 
                 // One row in a blocked status rejects the whole batch, so no order is cancelled
                 // unless all of them pass. This check runs after the user has already confirmed.
@@ -471,8 +470,8 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 DataSet dset = Presenter.QueryOrderNewFlag(sheetNo);
                 // Column 0 is the status and column 1 is the pay flag. This expects at least one
                 // row for the sheet.
-                newstatus = ((DataTable)dset.Tables[0]).Rows[0][0].ToString();
-                newpayflag = ((DataTable)dset.Tables[0]).Rows[0][1].ToString();
+                newstatus = dset.Tables[0].Rows[0][0].ToString();
+                newpayflag = dset.Tables[0].Rows[0][1].ToString();
                 if (newstatus != "0" && newstatus != "1")
                 {
                     MessageBoxEx.Show("只能选择状态为【已下单】或【配送中】的订单进行结算操作！");
@@ -485,9 +484,9 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 {
                     // The amount due includes the delivery fee. For example, Amount 35.5 plus
                     // DeliveryFee 5 gives "40.50".
-                    string Amount = (Convert.ToDouble(drs[0]["Amount"])+Convert.ToDouble(drs[0]["DeliveryFee"])).ToString("f2");
+                    string amount = (Convert.ToDouble(drs[0]["Amount"])+Convert.ToDouble(drs[0]["DeliveryFee"])).ToString("f2");
                     Form frmView = Presenter.WorkItem.Items.Get<Form>("PaymentView");
-                    ((IPaymentView)frmView).InitData(sheetNo, Amount, context =>
+                    ((IPaymentView)frmView).InitData(sheetNo, amount, context =>
                     {
                         // The payment view hands back its PayContext through this callback. The
                         // LastSaleView below reads Context, so the callback must run before the
@@ -504,7 +503,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 }
                 else
                 {
-                    string msg = "";
+                    string msg;
                     bool flag = Presenter.SettleByPaidOrder(sheetNo, out msg);
                     if (flag)
                     {
@@ -548,7 +547,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall
 
                 try
                 {
-                    string msg = "";
+                    string msg;
                     bool flag = Presenter.PrintAgain(sheetNoList, out msg);
                     if (flag)
                     {
@@ -627,8 +626,8 @@ namespace Quanerel.MSG.Assistant.UI.Mall
             private DataGridViewTextBoxColumn CardId;
             private DataGridViewTextBoxColumn CreateDate;
             private DataGridViewTextBoxColumn Memo;
-            private Timer timer;
-            private Timer timer1;
+            private Timer orderCheckTimer;
+            private Timer payTimeoutTimer;
             private OrderViewPresenter _presenter;
 
             protected override void Dispose(bool disposing)
@@ -639,8 +638,8 @@ namespace Quanerel.MSG.Assistant.UI.Mall
                 }
                 if (disposing)
                 {
-                    timer.Dispose();
-                    timer1.Dispose();
+                    orderCheckTimer.Dispose();
+                    payTimeoutTimer.Dispose();
                 }
                 base.Dispose(disposing);
             }

@@ -51,7 +51,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall
 
         private void btnSysSetting_Click(object sender, EventArgs e)
         {
-            Presenter.ActiveMailForm();
+            Presenter.ActiveMainForm();
         }
 
         private void btnInitFans_Click(object sender, EventArgs e)

@@ -14,7 +14,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// Throws NullReferenceException if the parent has no ConfigInfo stored yet.
         /// </summary>
         public CustomerConfig CustConfig {
-            get { { return ((ConfigInfo)this.WorkItem.Parent.State["ConfigInfo"]).CustomerConfig; } }
+            get { return ((ConfigInfo)this.WorkItem.Parent.State["ConfigInfo"]).CustomerConfig; }
         }
         /// <summary>
         /// The explicit Show brings an already open view forward as well.

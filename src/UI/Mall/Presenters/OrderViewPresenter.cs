@@ -131,8 +131,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// <returns></returns>
         public DataSet QueryBySheetNos(List<string> sheetNos)
         {
-            DataSet ds = MicroOrderLogic.QueryBySheetNos(sheetNos);
-            return ds;
+            return MicroOrderLogic.QueryBySheetNos(sheetNos);
         }
 
         /// <summary>
@@ -161,9 +160,9 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// <summary>
         /// 根据单据创建日期，查询单据
         /// </summary>
-        public DataSet QueryBySheetCreateDate(DateTime CuurOrderDate)
+        public DataSet QueryBySheetCreateDate(DateTime createDate)
         {
-            return MicroOrderLogic.QueryBySheetCreateDate(CuurOrderDate);
+            return MicroOrderLogic.QueryBySheetCreateDate(createDate);
         }
 
         /// <summary>
@@ -173,14 +172,12 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// <returns></returns>
         public DataSet QueryOrderNewFlag(string sheetNo)
         {
-            var ds=MicroOrderLogic.QueryOrderNewFlag(sheetNo);
-            return ds;
+            return MicroOrderLogic.QueryOrderNewFlag(sheetNo);
         }
 
-        public DataSet QueryOnliepaymentFlow(int day)
+        public DataSet QueryOnliepaymentFlow(int seconds)
         {
-            var ds = MicroOrderLogic.QueryOnliepaymentFlow(day);
-            return ds;
+            return MicroOrderLogic.QueryOnliepaymentFlow(seconds);
         }
 
         /// <summary>
@@ -190,8 +187,8 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// <returns></returns>
         public DialogResult OrderCancel(List<string> sheetNos)
         {
-            bool bo = OrderLogic.OrderCancel(sheetNos);
-            if (bo)
+            bool cancelled = OrderLogic.OrderCancel(sheetNos);
+            if (cancelled)
                 return DialogResult.OK;
             else
                 return DialogResult.Cancel;
@@ -268,16 +265,16 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                 foreach (DataRow dr in drOrders)
                 {
                     string sheetNo = dr["Sheet_No"].ToString().Trim();
-                    Dictionary<string, object> dics = new Dictionary<string, object>();
-                    dics.Add("SheetNo", sheetNo);
-                    dics.Add("Status", 1);
-                    dics.Add("DeliveryMan", chooseDeliver);
+                    Dictionary<string, object> order = new Dictionary<string, object>();
+                    order.Add("SheetNo", sheetNo);
+                    order.Add("Status", 1);
+                    order.Add("DeliveryMan", chooseDeliver);
                     try
                     {
                         // The online record is updated before the local delivery is written, so if
                         // it fails the local data for this order is left unchanged.
-                        bool resuleMall = MallLogic.UdateOrderToPF(dics);
-                        if (resuleMall == false)
+                        bool updated = MallLogic.UdateOrderToPF(order);
+                        if (updated == false)
                         {
                             throw new Exception("线上数据保存失败!");
                         }
@@ -291,16 +288,16 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                     MicroOrderLogic.OrderDelivery(sheetNo, chooseDeliver, BranchNo, FlowNo);
 
                     var payFlow = MicroOrderLogic.QuerypaymentFlow(sheetNo);
-                    string MaCode = "";
+                    string payUrl = "";
                     #region
                     // A QR code is fetched only for pay way "Z" orders not yet paid whose payment
                     // flow status is "1"; every other order prints with an empty code.
                     if (dr["PayWay"].ToString().Trim() == "Z" && dr["PayFlag"].ToString() == "0" && payFlow.Tables[0].Rows.Count > 0 && payFlow.Tables[0].Rows[0]["status"].ToString() == "1")
                     {
-                        ResultEntity resultMA = WeChatLogic.GetPayUrl(sheetNo);
-                        if (resultMA.resultBool)
+                        ResultEntity payUrlResult = WeChatLogic.GetPayUrl(sheetNo);
+                        if (payUrlResult.resultBool)
                         {
-                            MaCode = resultMA.Message.ToString();
+                            payUrl = payUrlResult.Message.ToString();
                         }
                         else
                         {
@@ -316,7 +313,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                     dr["SendmanName"] = chooseDeliverName;
                     DataSet ds = MicroOrderLogic.QueryOrderDetail(sheetNo);
                     decimal amt = MicroOrderLogic.SelectSumpayAmt(sheetNo);
-                    CustomPrintService.PrintDeliveryBill(ds, dr, MaCode, amt);
+                    CustomPrintService.PrintDeliveryBill(ds, dr, payUrl, amt);
                 }
                 return true;
             }
@@ -335,13 +332,13 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         public bool InsertPayFlow(string sheetNo)
         {
             bool result = false;
-            bool bo = OrderLogic.InsertPayFlow(sheetNo);
-            if (bo)
+            bool inserted = OrderLogic.InsertPayFlow(sheetNo);
+            if (inserted)
             {
-                Dictionary<string, object> dics = new Dictionary<string, object>();
-                dics.Add("SheetNo", sheetNo);
-                dics.Add("Status", 2);
-                result = OrderLogic.UdateOrderToPF(dics);
+                Dictionary<string, object> order = new Dictionary<string, object>();
+                order.Add("SheetNo", sheetNo);
+                order.Add("Status", 2);
+                result = OrderLogic.UdateOrderToPF(order);
             }
             return result;
         }
@@ -366,12 +363,12 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
 
             try
             {
-                Dictionary<string, object> dics = new Dictionary<string, object>();
-                dics.Add("SheetNo", sheetNo);
-                dics.Add("Status", 2);
-                dics.Add("PayFlag", 1);
-                bool r = MallLogic.UdateOrderToPF(dics);
-                if (r == false)
+                Dictionary<string, object> order = new Dictionary<string, object>();
+                order.Add("SheetNo", sheetNo);
+                order.Add("Status", 2);
+                order.Add("PayFlag", 1);
+                bool updated = MallLogic.UdateOrderToPF(order);
+                if (updated == false)
                 {
                     msg = "线上数据保存失败!";
                     return false;
@@ -419,7 +416,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                 foreach (DataRow dr in drs)
                 {
 
-                    Func<DataSet, DataRow, string, decimal, bool> doSomgthingDelegate = null;
+                    Func<DataSet, DataRow, string, decimal, bool> printOrder = null;
                     #region
 
                     string sheetNo = dr["Sheet_No"].ToString().Trim();
@@ -427,13 +424,13 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                     // SelectWeipaySheetno rather than the order number itself.
                     string sheetNoWeChat = MicroOrderLogic.SelectWeipaySheetno(sheetNo);
                     var payFlow = MicroOrderLogic.QuerypaymentFlow(sheetNo);
-                    string MaCode = "";
+                    string payUrl = "";
                     if (dr["PayWay"].ToString().Trim() == "Z" && payFlow.Tables[0].Rows.Count>0 && payFlow.Tables[0].Rows[0]["status"].ToString() =="1")
                     {
-                        ResultEntity resultMA = WeChatLogic.GetPayUrl(sheetNoWeChat);
-                        if (resultMA.resultBool)
+                        ResultEntity payUrlResult = WeChatLogic.GetPayUrl(sheetNoWeChat);
+                        if (payUrlResult.resultBool)
                         {
-                            MaCode = resultMA.Message.ToString();
+                            payUrl = payUrlResult.Message.ToString();
                         }
                         else
                         {
@@ -442,18 +439,18 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
                         } 
                     }
 
-                    DataSet ds2 = MicroOrderLogic.QueryOrderDetail(sheetNo);
+                    DataSet dsOrderDetail = MicroOrderLogic.QueryOrderDetail(sheetNo);
                     decimal amt = MicroOrderLogic.SelectSumpayAmt(sheetNo);
 
-                    doSomgthingDelegate = PrintOrder;
+                    printOrder = PrintOrder;
                     // Printing runs on a thread-pool thread, so this method returns true before
                     // any slip prints and print failures only surface as a message box later.
-                    doSomgthingDelegate.BeginInvoke(ds2, dr, MaCode, amt, ar =>
+                    printOrder.BeginInvoke(dsOrderDetail, dr, payUrl, amt, ar =>
                      {
                          // EndInvoke rethrows any exception from PrintOrder on that worker thread,
                          // where the surrounding catch does not apply, so it is reported here as a failed print.
                          bool result;
-                         try { result = doSomgthingDelegate.EndInvoke(ar); }
+                         try { result = printOrder.EndInvoke(ar); }
                          catch (Exception) { result = false; }
                          if (!result)
                          {
@@ -471,9 +468,9 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
             return true;
         }
 
-        private bool PrintOrder(DataSet ds, DataRow dr, string ma, decimal amt)
+        private bool PrintOrder(DataSet ds, DataRow dr, string payUrl, decimal amt)
         {
-            ObjectBuilderFactory.Get<Quanerel.MSG.Business.CustomPrintService>().PrintDeliveryBill(ds, dr, ma, amt);
+            ObjectBuilderFactory.Get<Quanerel.MSG.Business.CustomPrintService>().PrintDeliveryBill(ds, dr, payUrl, amt);
             return true;
         }
 
@@ -485,8 +482,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         {
             IOrderEditView orderEditView = (IOrderEditView)base.WorkItem.Items.Get<Form>("OrderEditView");
             orderEditView.InitData(sheetNo);
-            DialogResult dr = ((Form)orderEditView).ShowDialog();
-            return dr;
+            return ((Form)orderEditView).ShowDialog();
         }
 
         ////调用确定送货方法之前需要检查门店选择的订单是否符合送货条件
@@ -522,7 +518,7 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         public Dictionary<string, string> SelectSendPerson()
         {
             Dictionary<string, string> result = new Dictionary<string, string>();
-            Form deliverChooseView = (Form)base.WorkItem.Items.Get<Form>("DeliverChooseView");
+            Form deliverChooseView = base.WorkItem.Items.Get<Form>("DeliverChooseView");
             if (deliverChooseView.ShowDialog() == DialogResult.OK)
             {
                 IDeliverChooseView view = (IDeliverChooseView)deliverChooseView;

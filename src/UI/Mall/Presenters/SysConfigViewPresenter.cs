@@ -17,11 +17,11 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// <summary>
         /// 打开 ITM窗口
         /// </summary>
-        public void ActiveMailForm()
+        public void ActiveMainForm()
         {
-            IMainView win32 = (IMainView)WorkItem.RootWorkItem.State["SysMainForm"];
-            if (win32 != null)
-                win32.ShowDialog();
+            IMainView mainView = (IMainView)WorkItem.RootWorkItem.State["SysMainForm"];
+            if (mainView != null)
+                mainView.ShowDialog();
         }
 
         public void open(string msg)
@@ -33,10 +33,10 @@ namespace Quanerel.MSG.Assistant.UI.Mall.Presenters
         /// <summary>
         /// 显示初始化向导窗体
         /// </summary>
-        internal void ShowInitFans(Form win32)
+        internal void ShowInitFans(Form owner)
         {
             Form fans = WorkItem.Items.Get<Form>("InitFansView");
-            fans.ShowDialog(win32);
+            fans.ShowDialog(owner);
         }
 
         /// <summary>
