@@ -74,18 +74,18 @@ namespace Quanerel.MSG.Assistant
             return view.ProductionType;
         }
 
-        private string[] array = null;
+        private string[] remindedServers = null;
         public void InitAutoCompleteCustomSource(TextBox textBox)
         {
             // The lines read here are cached for Remind. Until this runs and succeeds, Remind
             // writes nothing.
-            array = ReadTxt();
-            if (array != null && array.Length > 0)
+            remindedServers = ReadTxt();
+            if (remindedServers != null && remindedServers.Length > 0)
             {
                 AutoCompleteStringCollection col = new AutoCompleteStringCollection();
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < remindedServers.Length; i++)
                 {
-                    col.Add(array[i]);
+                    col.Add(remindedServers[i]);
                 }
                 textBox. AutoCompleteCustomSource = col;
             }
@@ -113,7 +113,7 @@ namespace Quanerel.MSG.Assistant
                 return FileHelper.ReadAllLines(txtFilePath);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any I/O failure gives null, which turns off both autocomplete and Remind.
                 return null;
@@ -125,10 +125,10 @@ namespace Quanerel.MSG.Assistant
             StreamWriter sw = null;
             try
             {
-                if (array != null)
+                if (remindedServers != null)
                 {
                     // Duplicates are checked against the lines read at init and those appended since.
-                    if (!array.Contains(str))
+                    if (!remindedServers.Contains(str))
                     {
                         string filePath = Environment.CurrentDirectory;
                         string txtPath = Path.Combine(filePath, "Cache");
@@ -137,7 +137,7 @@ namespace Quanerel.MSG.Assistant
                         // back.
                         sw = new StreamWriter(txtFilePath, true, Encoding.Default);
                         sw.WriteLine(str);
-                        array = array.Concat(new[] { str }).ToArray();
+                        remindedServers = remindedServers.Concat(new[] { str }).ToArray();
                     }
                 }
             }

@@ -50,13 +50,13 @@ namespace Quanerel.MSG.Assistant.UI.Crating
             base.OnLoad(e);
           
             // 数据初始化
-            string ProductionType = Presenter.CustConfig.Customer.ProductionType;
+            string productionType = Presenter.CustConfig.Customer.ProductionType;
             
             //启动定时器
             timer1.Start();
             // The timer starts before loading begins so the tips label keeps updating while the
             // presenter works.
-            Presenter.OnLoadData(ProductionType);
+            Presenter.OnLoadData(productionType);
         }
 
         protected override void OnClosed(EventArgs e)

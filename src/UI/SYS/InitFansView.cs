@@ -22,14 +22,14 @@ namespace Quanerel.MSG.Assistant.UI.SYS
         /// </summary>
         private static log4net.ILog log = log4net.LogManager.GetLogger("RollingLogFileAppender");
 
-        private bool IsLoad = false;
+        private bool isLoaded = false;
         private InitFansViewPresenter _presenter;
 
         /// <summary>
         /// A cursor that lets the import go on from where the last page stopped.
         /// </summary>
         private string next_openId = string.Empty;//下次开始的openId
-        private string in_filename = string.Empty;
+        private string iniFilePath = string.Empty;
         private int sum = 0;
 
         private string memo = string.Empty;
@@ -58,7 +58,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS
             {
                 FileHelper.CreateDirectory(currPath);
             }
-            in_filename = Path.Combine(currPath, "userConfig.ini");
+            iniFilePath = Path.Combine(currPath, "userConfig.ini");
 
             InitializeComponent();
         }
@@ -66,10 +66,10 @@ namespace Quanerel.MSG.Assistant.UI.SYS
         protected override void OnLoad(EventArgs e)
         {
             // Guards against wiring the click handlers twice if OnLoad runs again.
-            if (!IsLoad)
+            if (!isLoaded)
             {
                 base.OnLoad(e);
-                IsLoad = true;
+                isLoaded = true;
 
                 memo = "";
                 btnOk.Click += new EventHandler(btnOk_Click);
@@ -93,18 +93,18 @@ namespace Quanerel.MSG.Assistant.UI.SYS
 
                 txtLogs.Text = "";
                 setLabelText(lbl_Total, "正在准备导入数据……");
-                next_openId = INIFile.iniFile_GetVal(in_filename, "userInfo", "next_openId");
+                next_openId = INIFile.iniFile_GetVal(iniFilePath, "userInfo", "next_openId");
 
-                Func<string, bool> doSomgthingDelegate = DoInput;
+                Func<string, bool> doInput = DoInput;
                 // The import runs on a thread-pool thread through BeginInvoke, so every UI update
                 // in DoInput has to go through setLabelText, setTextBox or Invoke.
                 // A failed import (already logged by DoInput) is shown in lbl_Total, not rethrown on
                 // the worker thread.
-                IAsyncResult result = doSomgthingDelegate.BeginInvoke(next_openId, delegate(IAsyncResult aresult)
+                doInput.BeginInvoke(next_openId, delegate(IAsyncResult aresult)
                 {
                     try
                     {
-                        bool isdo = doSomgthingDelegate.EndInvoke(aresult);
+                        doInput.EndInvoke(aresult);
                     }
                     catch (Exception ex)
                     {
@@ -117,7 +117,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS
 
         private bool DoInput(object nextopenid)
         {
-            bool re = false;
+            bool imported = false;
             try
             {
                 string json = Presenter.GetUser(nextopenid.ToString());
@@ -131,29 +131,29 @@ namespace Quanerel.MSG.Assistant.UI.SYS
 
                 // The cursor is saved before the batches are sent, so a failure partway through
                 // still moves it forward.
-                INIFile.iniFile_SetVal(in_filename, "userInfo", "next_openid", next_openid.ToString());
+                INIFile.iniFile_SetVal(iniFilePath, "userInfo", "next_openid", next_openid.ToString());
 
                 // A count of zero shows a message and closes the form instead of importing.
                 if (Convert.ToInt32(count.ToString()) > 0)
                 {
                     JToken data = jo.SelectToken("data");
-                    JToken[] array = data.SelectToken("openid").ToArray();
-                    List<object> lo = new List<object>();
-                    for (int i = 0; i < array.Length; i++)
+                    JToken[] openIds = data.SelectToken("openid").ToArray();
+                    List<object> batch = new List<object>();
+                    for (int i = 0; i < openIds.Length; i++)
                     {
-                        lo.Add(new
+                        batch.Add(new
                         {
-                            cust_user_id = array[i].ToString(),
+                            cust_user_id = openIds[i].ToString(),
                             language = "zh-CN"
                         });
 
                         // Members are uploaded in batches of 100; for example 250 ids make two
                         // full batches here and a last batch of 50 below.
-                        if (lo.Count == 100)
+                        if (batch.Count == 100)
                         {
                             var userInfo = new
                             {
-                                users = lo
+                                users = batch
                             };
 
                             string userInfos = JsonConvert.SerializeObject(userInfo);
@@ -163,9 +163,9 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                             {
                                 // Only batches the server accepts are added to the running total;
                                 // failed batches are written to the log.
-                                sum = sum + lo.Count;
+                                sum = sum + batch.Count;
                                 memo += "************************************" + dt + "************************************************\r\n";
-                                this.memo += "成功导入" + lo.Count + "条数据……\r\n";
+                                this.memo += "成功导入" + batch.Count + "条数据……\r\n";
                                 memo += "导入成功\r\n";
                                 memo += "************************************************************************************\r\n";
 
@@ -179,15 +179,15 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                             }
                             setLabelText(lbl_Total, string.Format("已经完成：{0}", sum));
                             setTextBox(txtLogs, memo);
-                            lo.Clear();
+                            batch.Clear();
                         }
                     }
                     // Sends the remainder smaller than 100 that is left after the loop.
-                    if (lo.Count > 0)
+                    if (batch.Count > 0)
                     {
                         var userInfo = new
                         {
-                            users = lo
+                            users = batch
                         };
 
                         string userInfos = JsonConvert.SerializeObject(userInfo);
@@ -195,9 +195,9 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                         string dt = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                         if (rm.resultBool)
                         {
-                            sum = sum + lo.Count;
+                            sum = sum + batch.Count;
                             memo += "************************************" + dt + "************************************************\r\n";
-                            this.memo += "成功导入" + lo.Count + "条数据……\r\n";
+                            this.memo += "成功导入" + batch.Count + "条数据……\r\n";
                             memo += "导入成功\r\n";
                             memo += "************************************************************************************\r\n";
 
@@ -211,12 +211,12 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                         }
                         setLabelText(lbl_Total, string.Format("已经完成：{0}", sum));
                         setTextBox(txtLogs, memo);
-                        lo.Clear();
+                        batch.Clear();
                     }
                     // A page of exactly 10000 is treated as full, and the next page is fetched by
                     // recursion with the new cursor.
                     if (Convert.ToInt32(count.ToString()) == 10000) DoInput(next_openid);
-                    re = true;
+                    imported = true;
                     // The total and log are reset once the import ends, so the next run starts
                     // from zero.
                     sum = 0;
@@ -239,7 +239,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS
                 // Rethrown after logging; EndInvoke in btnOk_Click's callback catches it and shows it.
                 throw ex;
             }
-            return re;
+            return imported;
         }
 
         /// <summary>

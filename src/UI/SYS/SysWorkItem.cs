@@ -76,10 +76,10 @@ namespace Quanerel.MSG.Assistant.UI.SYS
             else
             {
                 //启动时检查服务端口是否被占用
-                IServiceRegister ServiceRegister = RootWorkItem.Services.Get<IServiceRegister>();
+                IServiceRegister serviceRegister = RootWorkItem.Services.Get<IServiceRegister>();
                 // CheckPort returning true means the port is taken. Throwing here aborts startup
                 // instead of running on a port that is busy.
-                if (ServiceRegister.CheckPort(this.ConfigInfo))
+                if (serviceRegister.CheckPort(this.ConfigInfo))
                 {
                     throw new Exception("本机端口" + this.ConfigInfo.SystemConfig.ServiceConfig.Port + "被占用，请检测配置是否正确!");
                 }

@@ -11,16 +11,16 @@ namespace Quanerel.MSG.Assistant.UI.Crating.Presenters
         /// </summary>
         public SysConfig SysConfig
         {
-            get { { return ((ConfigInfo)(this.WorkItem.Parent.State["ConfigInfo"])).SystemConfig; } }
+            get { return ((ConfigInfo)this.WorkItem.Parent.State["ConfigInfo"]).SystemConfig; }
         }
 
-        IBaseSysAdapterLogic bsa;
+        IBaseSysAdapterLogic baseSysAdapterService;
         [ServiceDependency]
         public IBaseSysAdapterLogic BaseSysAdapterService
         {
             // The private getter leaves only the injected setter public.
-            private get { return this.bsa; }
-            set { this.bsa = value; }
+            private get { return this.baseSysAdapterService; }
+            set { this.baseSysAdapterService = value; }
         }
         /// <summary>
         /// Uses the DbConfig held in the shared system configuration.

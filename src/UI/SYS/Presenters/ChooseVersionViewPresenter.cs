@@ -12,14 +12,14 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
         {
             // DbSettingView must already be registered under this key, or this throws
             // NullReferenceException.
-            DbSettingView dbSetview = WorkItem.Items.Get<DbSettingView>("DbSettingView");
-            dbSetview.SetConneStr(dbAddress, dbName);
+            DbSettingView dbSettingView = WorkItem.Items.Get<DbSettingView>("DbSettingView");
+            dbSettingView.SetConneStr(dbAddress, dbName);
         }
         public void OpenWelcomeView()
         {
             // The explicit Show brings an already open welcome view forward.
-            object welComeView =  ShowViewInWorkspace<object>("WelcomeView", "RightWorkspace");
-            this.WorkItem.Workspaces["RightWorkspace"].Show(welComeView);
+            object welcomeView =  ShowViewInWorkspace<object>("WelcomeView", "RightWorkspace");
+            this.WorkItem.Workspaces["RightWorkspace"].Show(welcomeView);
         }
     }
 }

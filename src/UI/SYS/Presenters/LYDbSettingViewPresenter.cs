@@ -23,7 +23,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
         /// </summary>
 	    private IBaseSysAdapterLogic baseSysAdapterService;
 
-        private string[] array = null;
+        private string[] remindedServers = null;
 
         public SysConfig SysConfig
         {
@@ -33,7 +33,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
             }
         }
 
-        public CustomerConfig ConfigInfo
+        public CustomerConfig CustomerConfig
         {
             get
             {
@@ -55,13 +55,13 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
         {
             // This cache belongs to this presenter alone. Lines added by the other database page
             // since it was read are not seen.
-            array = ReadTxt();
-            if (array != null && array.Length > 0)
+            remindedServers = ReadTxt();
+            if (remindedServers != null && remindedServers.Length > 0)
             {
                 AutoCompleteStringCollection col = new AutoCompleteStringCollection();
-                for (int i = 0; i <array.Length; i++)
+                for (int i = 0; i <remindedServers.Length; i++)
                 {
-                    col.Add(array[i]);
+                    col.Add(remindedServers[i]);
                 }
                 textBox.AutoCompleteCustomSource = col;
             }
@@ -84,13 +84,12 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
                 {
                     FileHelper.CreateFile(txtFilePath);
                 }
-                string[] rtn = FileHelper.ReadAllLines(txtFilePath);
-                return rtn;
+                return FileHelper.ReadAllLines(txtFilePath);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                // Any I/O failure gives null, which leaves array null and turns Remind into a
+                // Any I/O failure gives null, which leaves remindedServers null and turns Remind into a
                 // no-op.
                 return null;
             }
@@ -101,18 +100,18 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
             StreamWriter sw = null;
             try
             {
-                if (array != null)
+                if (remindedServers != null)
                 {
                     // Compared with the snapshot from InitAutoCompleteCustomSource and the values
                     // appended since, so a value is appended once.
-                    if (!array.Contains(str))
+                    if (!remindedServers.Contains(str))
                     {
                         string filePath = Environment.CurrentDirectory;
                         string txtPath = Path.Combine(filePath, "Cache");
                         string txtFilePath = Path.Combine(txtPath, "Remind.txt");
                         sw = new StreamWriter(txtFilePath, true, Encoding.Default);
                         sw.WriteLine(str);
-                        array = array.Concat(new[] { str }).ToArray();
+                        remindedServers = remindedServers.Concat(new[] { str }).ToArray();
                     }
                 }
             }
@@ -130,8 +129,7 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
 	    {
 	        // The service is injected through [ServiceDependency], so it must not be called before
 	        // the presenter is built.
-	        var flag = BaseSysAdapterService.TestDbConnection(SysConfig.DbConfig);
-	        return flag;
+	        return BaseSysAdapterService.TestDbConnection(SysConfig.DbConfig);
 	    }
 	}
 }
