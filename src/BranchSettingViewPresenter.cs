@@ -62,7 +62,7 @@ namespace Quanerel.MSG.Assistant
         {
             //保存系统配置信息到SysCfg.config文件并保存到server
             //序列化系统配置信息对象并写入SysCfg.config文件
-            XmlUtils.Serializer(SysConfig, "SysCfg.config");
+            XmlUtils.Serializer(SysConfig, BaseSysAdapterLogic.ConfigFile);
 
             ConfigInfo configInfo = (ConfigInfo)this.WorkItem.Parent.State["ConfigInfo"];
             // The local SysCfg.config file is written before the upload, so it is saved even when

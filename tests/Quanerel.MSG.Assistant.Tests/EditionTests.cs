@@ -135,7 +135,7 @@ namespace Quanerel.MSG.Assistant.Tests
                 DbConfig = db.Config,
                 ServiceConfig = new ServiceConfig { Ip = "127.0.0.1", Port = port.ToString() },
                 ProductionType = productionType
-            }, "SysCfg.config");
+            }, BaseSysAdapterLogic.ConfigFile);
             using (new PlatformFixture())
             {
                 // The shell application's part: the root work item, then a shell with the main workspace.

@@ -46,13 +46,13 @@ namespace Quanerel.MSG.Assistant.Tests
             var sys = new SysConfig { DbConfig = Db.Config, ServiceConfig = new ServiceConfig { Ip = "127.0.0.1", Port = port }, ProductionType = "1" };
             XmlUtils.Serializer(sys, BaseSysAdapterLogic.ConfigFile);
             var bsa = new BaseSysAdapterLogic();
-            ConfigInfo configInfo = ConfigInfo = bsa.SetSysConfig();
+            ConfigInfo = bsa.SetSysConfig();
             new DbTableCheck().Check(bsa, "1");
-            bsa.InsertOrUpdateConfigData(configInfo);
-            ServicesConfig.StoryData["ConfigInfo"] = configInfo;
+            bsa.InsertOrUpdateConfigData(ConfigInfo);
+            ServicesConfig.StoryData["ConfigInfo"] = ConfigInfo;
 
             var root = new WorkItem();
-            root.State["ConfigInfo"] = configInfo;
+            root.State["ConfigInfo"] = ConfigInfo;
             root.Services.AddNew<ServiceRegister, IServiceRegister>();
             Mall = root.Items.AddNew<MallWorkItem>("MallWorkItem");
             root.Services.Get<IServiceRegister>().ServiceStart(root);
