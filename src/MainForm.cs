@@ -152,7 +152,7 @@ namespace Quanerel.MSG.Assistant
             tsibDatabaseConnection.PicSize = new System.Drawing.Size(16, 20);
             tsibDatabaseConnection.Size = new System.Drawing.Size(16, 20);
             // tsibTextDatabaseConnection
-            this.tsibTextDatabaseConnection.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.tsibTextDatabaseConnection.ForeColor = System.Drawing.Color.FromArgb(255, 0, 0);
             this.tsibTextDatabaseConnection.Name = "tsibTextDatabaseConnection";
             this.tsibTextDatabaseConnection.Size = new System.Drawing.Size(89, 17);
             this.tsibTextDatabaseConnection.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
@@ -166,7 +166,7 @@ namespace Quanerel.MSG.Assistant
             this.tsibServiceCheck.PicSize = new System.Drawing.Size(16, 20);
             this.tsibServiceCheck.Size = new System.Drawing.Size(16, 20);
             // tsibTextServiceCheck
-            this.tsibTextServiceCheck.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.tsibTextServiceCheck.ForeColor = System.Drawing.Color.FromArgb(255, 0, 0);
             this.tsibTextServiceCheck.Name = "tsibTextIntenetCheck";
             this.tsibTextServiceCheck.Size = new System.Drawing.Size(89, 17);
             this.tsibTextServiceCheck.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
@@ -182,7 +182,7 @@ namespace Quanerel.MSG.Assistant
             // 
             // tsibTextIntenetCheck
             // 
-            this.tsibTextIntenetCheck.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.tsibTextIntenetCheck.ForeColor = System.Drawing.Color.FromArgb(255, 0, 0);
             this.tsibTextIntenetCheck.Name = "tsibTextIntenetCheck";
             this.tsibTextIntenetCheck.Size = new System.Drawing.Size(89, 17);
             this.tsibTextIntenetCheck.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
