@@ -89,8 +89,8 @@ namespace Quanerel.MSG.Assistant.UI.SYS.Presenters
             }
             catch (Exception)
             {
-                // Any I/O failure gives null, which leaves remindedServers null and turns Remind into a
-                // no-op.
+                // Any I/O failure gives null, which leaves remindedServers null and turns Remind into
+                // a no-op.
                 return null;
             }
         }
